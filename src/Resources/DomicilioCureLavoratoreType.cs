@@ -1,0 +1,7 @@
+namespace Inail.Resources
+{
+    public class DomicilioCureLavoratoreType : IndirizzoLavoratoreType
+    {
+        public string Presso { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Inail.Resources
+{
+    public class ResidenzaLavoratoreType : IndirizzoLavoratoreType
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inail.Resources
+{
+    public interface iTelefoni
+    {
+        string GetValue();
+    }
+}
