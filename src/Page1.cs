@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Inail.Resources;
 using Utility.SMTPEmail;
-using PdfStamperXml;
 using MilleBridge;
 using log4net;
 
@@ -237,7 +236,7 @@ namespace Inail
                 {
                     try
                     {
-                        Eu.Teltaza.MilleCommons.Beans.ICity comune = 
+                        Eu.Dedalus.MilleCommons.Beans.ICity comune = 
                             this.millebridgeLogic.GetComuneFromIstat(certificato.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT);
                         if (comune != null)
                         {
@@ -302,7 +301,7 @@ namespace Inail
                     try
                     {
                         String city = null;
-                        Eu.Teltaza.MilleCommons.Beans.ICity inCity =
+                        Eu.Dedalus.MilleCommons.Beans.ICity inCity =
                             this.millebridgeLogic.GetComuneFromIstat(certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT);
                         if (inCity != null)
                         {
@@ -427,7 +426,7 @@ namespace Inail
                     try
                     {
                         String city = null;
-                        Eu.Teltaza.MilleCommons.Beans.ICity inCity =
+                        Eu.Dedalus.MilleCommons.Beans.ICity inCity =
                             this.millebridgeLogic.GetComuneFromIstat(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT);
                         if (inCity != null)
                         {
@@ -558,7 +557,7 @@ namespace Inail
                     try
                     {
                         String city = null;
-                        Eu.Teltaza.MilleCommons.Beans.ICity inCity =
+                        Eu.Dedalus.MilleCommons.Beans.ICity inCity =
                             this.millebridgeLogic.GetComuneFromIstat(certificato.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT);
                         if (inCity != null)
                         {
@@ -1185,7 +1184,7 @@ namespace Inail
         /// </summary>
         private void button5_Click(object sender, System.EventArgs e)
         {
-            Eu.Teltaza.MilleCommons.Beans.Comune comune = null;
+            Eu.Dedalus.MilleCommons.Beans.Comune comune = null;
             using (frmRicercaComune m = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (m.ShowDialog() == DialogResult.OK)
@@ -1206,7 +1205,7 @@ namespace Inail
         /// </summary>
         private void button3_Click(object sender, System.EventArgs e)
         {
-            Eu.Teltaza.MilleCommons.Beans.Comune comune = null;
+            Eu.Dedalus.MilleCommons.Beans.Comune comune = null;
             using (frmRicercaComune m = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (m.ShowDialog() == DialogResult.OK)
@@ -1469,7 +1468,7 @@ namespace Inail
         /// </summary>
         private void btnRicercaResComune_Click(object sender, System.EventArgs e)
         {
-            Eu.Teltaza.MilleCommons.Beans.Comune comune = null;
+            Eu.Dedalus.MilleCommons.Beans.Comune comune = null;
             using (frmRicercaComune m = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (m.ShowDialog() == DialogResult.OK)
@@ -1539,7 +1538,7 @@ namespace Inail
         /// </summary>
         private void btnRicercaDimCureComune_Click(object sender, System.EventArgs e)
         {
-            Eu.Teltaza.MilleCommons.Beans.Comune comune = null;
+            Eu.Dedalus.MilleCommons.Beans.Comune comune = null;
             using (frmRicercaComune m = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (m.ShowDialog() == DialogResult.OK)

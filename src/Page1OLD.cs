@@ -1,4 +1,4 @@
-using Eu.Teltaza.MilleCommons.Beans;
+using Eu.Dedalus.MilleCommons.Beans;
 using Inail.Resources;
 using log4net;
 using MilleBridge;

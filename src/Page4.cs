@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using log4net;
-using Eu.Teltaza.MilleCommons.Beans;
+using Eu.Dedalus.MilleCommons.Beans;
 using MilleBridge;
 
 namespace Inail

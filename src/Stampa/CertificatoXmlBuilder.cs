@@ -76,9 +76,9 @@ namespace Inail.Stampa
                 {
                     if (certificato.DatiCertificato.TipoCertificato.HasValue)
                     {
-                        // Only types A, C and D select a template node; any other certificate type
+                        // Only types P, C and D select a template node; any other certificate type
                         // adds nothing for this field.
-                        if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.A)
+                        if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.P)
                         {
                             System.Xml.XmlNode nodoTipoA = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358024818), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20380634), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675011677), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694602));
                             if (nodoTipoA != null)

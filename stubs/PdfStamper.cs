@@ -1,0 +1,31 @@
+// STAND-IN for the host's PDF stamping library (namespace Millennium.PdfStamperXml). PLAIN stand-in:
+// PDF rendering is not rebuilt. StampTextFromXml does not read the template nor make a PDF; it
+// writes the XML text it is given to the output path (UTF-8), so a file exists there afterwards.
+
+using System;
+using System.IO;
+using System.Text;
+
+namespace Millennium.PdfStamperXml
+{
+    public interface iPdfStamper
+    {
+        void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool flag);
+    }
+
+    public class PdfStamperXml : iPdfStamper
+    {
+        /// <summary>
+        /// Writes xml to outputPdfPath, replacing any file there. templatePdfPath and flag are not
+        /// used by the stand-in.
+        /// </summary>
+        public void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool flag)
+        {
+            if (xml == null)
+                throw new ArgumentNullException("xml");
+            if (string.IsNullOrEmpty(outputPdfPath))
+                throw new ArgumentException("The output path is empty.", "outputPdfPath");
+            File.WriteAllText(outputPdfPath, xml, new UTF8Encoding(false));
+        }
+    }
+}
