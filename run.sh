@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds the plug-in and runs it under Mono:
-#   ./run.sh test    builds everything and runs the tests
+#   ./run.sh test                            builds everything and runs the tests
+#   ./run.sh start user password patient_id   builds the example host and starts the plug-in
 # Needs Debian's mono-devel, xvfb, xauth, libsqlcipher0 and sqlcipher (see .ci/run).
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -26,6 +27,14 @@ test)
     cd "$out"
     xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" Inail.Tests.dll
     ;;
+start)
+    shift
+    dotnet build example/Example.csproj -nologo -v q -c Release
+    out=example/bin/Release
+    make_db "$out"
+    cd "$out"
+    mono InailHost.exe "$@"
+    ;;
 *)
-    echo "usage: $0 test" >&2; exit 2 ;;
+    echo "usage: $0 test | start user password patient_id" >&2; exit 2 ;;
 esac

@@ -3,8 +3,7 @@ using Beans.Interface;
 using DAO;
 using DAO.Millewin;
 using Eu.Dedalus.MilleCommons.Beans;
-using Inail.Connettori;
-using Inail.Pdf;
+using Inail.Stampa;
 using Inail.Resources;
 using log4net;
 using Microsoft.Win32;
@@ -204,7 +203,7 @@ namespace Inail
                 // birth nation unset here.
                 if (!string.IsNullOrEmpty(paziente.CodiceFiscale) && paziente.CodiceFiscale.Length > 12 && paziente.CodiceFiscale[12] != 'Z')
                 {
-                    certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = "100000000";
+                    certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = Constants.ITALY;
                 }
                 try
                 {
@@ -228,7 +227,7 @@ namespace Inail
                             if (string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.Nazione))
                             {
                                 paziente_NOT_estero = true;
-                                certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = "100000000";
+                                certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = Constants.ITALY;
                             }
                         }
                     }
@@ -262,11 +261,11 @@ namespace Inail
                                 certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = nazioni.FirstOrDefault(n => n.Denominazione.Equals(paziente.Residenza.Comune?.Nome))?.CodiceBelfiore;
                         }
                         if (string.IsNullOrEmpty(certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione))
-                            certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = "100000000";
+                            certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = Constants.ITALY;
                     }
                     else
                     {
-                        certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = "100000000";
+                        certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = Constants.ITALY;
                     }
 
                     // Init base per cap e via di residenza.
@@ -326,7 +325,7 @@ namespace Inail
                 }
                 else
                 {
-                    certificato.Lavoratore.Anagrafica.Cittadinanza = "100000000";
+                    certificato.Lavoratore.Anagrafica.Cittadinanza = Constants.ITALY;
                 }
 
                 // The domicile is filled only when it has a municipality, CAP, ISTAT code and
@@ -350,11 +349,11 @@ namespace Inail
                                     certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = nazioni.FirstOrDefault(n => n.Denominazione.Equals(paziente.Domicilio.Comune?.Nome))?.CodiceBelfiore;
                             }
                             if (string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione))
-                                certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = "100000000";
+                                certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = Constants.ITALY;
                         }
                         else
                         {
-                            certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = "100000000";
+                            certificato.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = Constants.ITALY;
                         }
 
                         if (!string.IsNullOrEmpty(paziente.Domicilio.Cap))
@@ -554,8 +553,8 @@ namespace Inail
                 // The XML is built only after page 3 saves successfully.
                 if (page3.Save(true))
                 {
-                    Connettore connettore = new Connettore(xsdFilePath);
-                    XmlDocument xml = connettore.CreateXML(certificato);
+                    XMLparser connettore = new XMLparser(xsdFilePath);
+                    XmlDocument xml = connettore.GetXML(certificato);
 
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
                     try
@@ -636,14 +635,14 @@ namespace Inail
             {
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Connettore connettore = new Connettore(xsdFilePath);
+                    XMLparser connettore = new XMLparser(xsdFilePath);
 
                     List<CertificatoMedicoType> listCertificati = null;
                     try
                     {
                         // Any error while opening the file becomes an empty list, so the user sees
                         // "file not valid" and the current data is kept.
-                        listCertificati = connettore.OpenFile(openFileDialog1.FileName);
+                        listCertificati = connettore.Deserialize(openFileDialog1.FileName);
                     }
                     catch
                     {
@@ -684,8 +683,8 @@ namespace Inail
             bool ret = false;
             try
             {
-                PdfXmlBuilder pdfHandler = new PdfXmlBuilder(xsdFilePath, millewin);
-                XmlDocument xml = pdfHandler.BuildXml(certificato);
+                CertificatoXmlBuilder pdfHandler = new CertificatoXmlBuilder(xsdFilePath, millewin);
+                XmlDocument xml = pdfHandler.CreaDocumentoCertificato(certificato);
                 if (xml != null)
                 {
                     iPdfStamper stamper = new PdfStamperXml();

@@ -1,6 +1,8 @@
 -- The nations database that SqliteExtractor reads from Setup\Database\DBFile (password myPassword).
 -- Built from this file with sqlcipher: see README.md.
 CREATE TABLE NazioneCittadinanza (BELFIORE TEXT, FORMATO_BREVE TEXT, DESCRIZIONE TEXT, FORMATO_CITTADINANZA TEXT);
+-- The pages take the first entry of a nation list for "none chosen", so the first row is blank.
+INSERT INTO NazioneCittadinanza VALUES ('', '', '', '');
 INSERT INTO NazioneCittadinanza VALUES ('ITALIA', 'ITALIA', 'ITALIA', 'ITALIANA');
 INSERT INTO NazioneCittadinanza VALUES ('Z100', 'ALBANIA', 'ALBANIA', 'ALBANESE');
 INSERT INTO NazioneCittadinanza VALUES ('Z110', 'FRANCIA', 'FRANCIA', 'FRANCESE');

@@ -19,16 +19,16 @@ namespace Inail
 	/// needs SetCertificato to have run first, because every handler here reads or writes
 	/// _certificato.
 	/// </summary>
-	public class Page2OLD : UserControl
+	public class Page2 : UserControl
 	{
 		/// <summary>
 		/// RuntimeInit.Initialize runs before the logger is fetched, so the runtime setup is in
 		/// place before the first use of EncodedStrings or log4net by any instance.
 		/// </summary>
-		static Page2OLD()
+		static Page2()
 		{
 			RuntimeInit.Initialize();
-			Page2OLD._log = LogManager.GetLogger(typeof(Page2));
+			Page2._log = LogManager.GetLogger(typeof(Page2));
 		}
 
 		/// <summary>
@@ -36,7 +36,7 @@ namespace Inail
 		/// SOVP lookups, and patientId picks the patient for the problem list. liNazioni is
 		/// accepted but not stored.
 		/// </summary>
-		public Page2OLD(string versione, MillebridgeLogic m, List<KeyValuePair<string, string>> liNazioni, IIdMw patientId)
+		public Page2(string versione, MillebridgeLogic m, List<NazioneCittadinanza> liNazioni, IIdMw patientId)
 		{
 			RuntimeInit.Initialize();
 			this.InizializeComponent();
@@ -102,7 +102,7 @@ namespace Inail
 					this.txtComuneProvenienza.Text = this._certificato.DatiCertificato.CodiceIstat;
 					this._certificato.DatiCertificato.NomeComune = this.txtComuneProvenienza.Text;
 					// A failed lookup is logged at Debug level only and is not shown to the user.
-					Page2OLD._log.Debug(this, ex);
+					Page2._log.Debug(this, ex);
 				}
 			}
 			else if (!string.IsNullOrEmpty(c.DatiCertificato.CodiceIstat))
@@ -460,7 +460,7 @@ namespace Inail
 						}
 						catch (Exception ex)
 						{
-							Page2OLD._log.Warn(this, ex);
+							Page2._log.Warn(this, ex);
 						}
 					}
 				}

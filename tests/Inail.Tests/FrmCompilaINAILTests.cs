@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Inail.Resources;
+using log4net;
+using Xunit;
+
+namespace Inail.Tests
+{
+    /// <summary>The certificate form as InailCom starts it, for the patients of the practice data.</summary>
+    public class FrmCompilaINAILTests
+    {
+        internal static frmCompilaINAIL Open(string patient)
+        {
+            // The host defines the repository that the form logs to.
+            if (!LogManager.GetAllRepositories().Any(r => r.Name == "AutomaticLoginHtml"))
+                LogManager.CreateRepository("AutomaticLoginHtml");
+            DAO.Millewin.Millewin millewin = new DAO.Millewin.Millewin();
+            millewin.Connetti("INAIL", string.Empty, "bianchi", "segreta", null);
+            frmCompilaINAIL form = new frmCompilaINAIL(millewin);
+            Assert.True(form.CreatePages(patient));
+            Ui.Answering(() => { form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        private static CertificatoMedicoType Certificato(frmCompilaINAIL form)
+        {
+            return Ui.Field<CertificatoMedicoType>(form, "certificato");
+        }
+
+        private static bool Visible(frmCompilaINAIL form, string page)
+        {
+            return Ui.Field<Control>(form, page).Visible;
+        }
+
+        private static Page2 FillPage2(frmCompilaINAIL form)
+        {
+            Page2 page2 = Ui.Field<Page2>(form, "page2");
+            Ui.Field<TextBox>(page2, "txtIDMessaggio").Text = "ID-1";
+            Certificato(form).DatiCertificato.CodiceIstat = "058091";
+            Ui.Field<ComboBox>(page2, "cmbTipoCertificato").SelectedIndex = 0;
+            Ui.Field<TextBox>(page2, "txtEsameObiettivo").Text = "DOLORE CERVICALE";
+            Ui.Field<TextBox>(page2, "txtDiagnosi").Text = "DISTORSIONE DEL COLLO";
+            Ui.Field<ComboBox>(page2, "cmbPrognosi").SelectedIndex = 0;
+            Ui.Field<ComboBox>(page2, "cmbRicoveroOsped").SelectedIndex = 1;
+            return page2;
+        }
+
+        private static void FillPage3(frmCompilaINAIL form)
+        {
+            Page3 page3 = Ui.Field<Page3>(form, "page3");
+            Ui.Field<TextBox>(page3, "textBoxEventoLuogo").Text = "CANTIERE";
+            Ui.Field<RadioButton>(page3, "radioButtonItalia").Checked = true;
+            Certificato(form).Evento.DatiComunali.CodiceISTAT = "058091";
+            Ui.Field<TextBox>(page3, "textBoxOraAbbandono").Text = "08:30";
+            Ui.Field<TextBox>(page3, "textBoxCauseCircostanze").Text = "CADUTA DA SCALA";
+            Ui.Field<TextBox>(page3, "textBoxRagioneSociale").Text = "ACME SRL";
+        }
+
+        [Fact]
+        public void CreatePagesFillsTheDoctorAndTheWorkerFromThePracticeData()
+        {
+            using (frmCompilaINAIL form = Open("1001"))
+            {
+                CertificatoMedicoType c = Certificato(form);
+                Assert.Equal(new[] { "BIANCHI", "LUCA", "BNCLCU70A01H501X" }, new[] { c.Medico.Cognome, c.Medico.Nome, c.Medico.CodiceFiscale });
+                Assert.Equal(new[] { "ROSSI", "MARIO", "RSSMRA80A01H501U" }, new[] { c.Lavoratore.Anagrafica.Cognome, c.Lavoratore.Anagrafica.Nome, c.Lavoratore.Anagrafica.CodiceFiscale });
+                Assert.Equal(new DateTime(1980, 1, 1), c.Lavoratore.Anagrafica.DataNascita);
+                Assert.Equal(FMType.M, c.Lavoratore.Anagrafica.Sesso);
+                Assert.Equal(Constants.ITALY, c.Lavoratore.Anagrafica.DatiComunali.Nazione);
+                Assert.Equal(new[] { "VIA DEL CORSO", "10", "00184", "058091", "RM01" }, new[] { c.Lavoratore.ResidenzaLavoratore.Indirizzo, c.Lavoratore.ResidenzaLavoratore.Civico, c.Lavoratore.ResidenzaLavoratore.CAP, c.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT, c.Lavoratore.ResidenzaLavoratore.ASL });
+                Assert.Equal(new[] { "VIA DANTE", "20121", "015146", "MI01" }, new[] { c.Lavoratore.DomicilioLavoratore.Indirizzo, c.Lavoratore.DomicilioLavoratore.CAP, c.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT, c.Lavoratore.DomicilioLavoratore.ASL });
+                Assert.Equal("0612345678", c.Lavoratore.DomicilioLavoratore.RecapitoTelefonico.Telefono.Numero);
+                Assert.Equal("3331234567", c.Lavoratore.DomicilioLavoratore.RecapitoTelefonico.Cellulare.Numero);
+                Assert.Equal(Constants.ITALY, Ui.Field<ComboBox>(Ui.Field<Page1>(form, "page1"), "cmbVigNazione").SelectedValue);
+            }
+            using (frmCompilaINAIL form = Open("1002"))
+            {
+                Assert.Equal("Z110", Certificato(form).Lavoratore.Anagrafica.DatiComunali.Nazione);
+            }
+            using (frmCompilaINAIL form = new frmCompilaINAIL(new DAO.Millewin.Millewin()))
+            {
+                bool created = true;
+                Assert.Equal(new[] { "Paziente non selezionato.\nUscire e riprovare." }, Ui.Answering(() => created = form.CreatePages("")));
+                Assert.False(created);
+            }
+        }
+
+        [Fact]
+        public void AvantiMovesOnOnlyFromACompletePageAndIndietroGoesBack()
+        {
+            using (frmCompilaINAIL form = Open("1001"))
+            {
+                TextBox cognome = Ui.Field<TextBox>(Ui.Field<Page1>(form, "page1"), "tbLCognome");
+                cognome.Text = "";
+                Assert.Equal(new[] { "Inserire il cognome del lavoratore" }, Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+                Assert.True(Visible(form, "page1"));
+                cognome.Text = "ROSSI";
+                Assert.Empty(Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+                Assert.True(Visible(form, "page2"));
+
+                Assert.Single(Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+                Assert.True(Visible(form, "page2"));
+                FillPage2(form);
+                Assert.Empty(Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+                Assert.True(Visible(form, "page3"));
+
+                Assert.Equal(new[] { "specificare il luogo dell'evento" }, Ui.Answering(() => Assert.False(Ui.Field<Page3>(form, "page3").Save(true))));
+                FillPage3(form);
+                Assert.Empty(Ui.Answering(() => Assert.True(Ui.Field<Page3>(form, "page3").Save(true))));
+
+                Ui.Answering(() => Ui.Call(form, "btnIndietro_Click"));
+                Assert.True(Visible(form, "page2"));
+                Ui.Answering(() => Ui.Call(form, "btnIndietro_Click"));
+                Assert.True(Visible(form, "page1"));
+            }
+        }
+
+        [Fact]
+        public void ChoosingAProblemSetsTheDiagnosisAndTheLatestSubjectiveNote()
+        {
+            using (frmCompilaINAIL form = Open("1001"))
+            {
+                Page2 page2 = Ui.Field<Page2>(form, "page2");
+                Ui.Answering(() => Ui.Call(page2, "picProblemi_Click"), dialog =>
+                {
+                    Ui.Field<ListView>(dialog, "listView1").Items[0].Checked = true;
+                    Ui.Call(dialog, "button1_Click");
+                });
+                Assert.Equal("DISTORSIONE DEL COLLO", Ui.Field<TextBox>(page2, "txtDiagnosi").Text);
+                Assert.Equal("DOLORE CERVICALE PERSISTENTE", Ui.Field<TextBox>(page2, "txtEsameObiettivo").Text);
+            }
+        }
+
+        [Fact]
+        public void GeneraSavesTheCertificateThatCaricaLoadsBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string notACertificate = Path.GetTempFileName();
+            File.WriteAllText(notACertificate, "<Elenco/>");
+            try
+            {
+                using (frmCompilaINAIL form = Open("1001"))
+                {
+                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+                    FillPage2(form);
+                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+                    FillPage3(form);
+                    Assert.Empty(Ui.Answering(() => Ui.Call(form, "btnBinDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
+                }
+                using (frmCompilaINAIL form = Open("1002"))
+                {
+                    Assert.Empty(Ui.Answering(() => Ui.Call(form, "btnCaricaDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
+                    CertificatoMedicoType c = Certificato(form);
+                    Assert.Equal("RSSMRA80A01H501U", c.Lavoratore.Anagrafica.CodiceFiscale);
+                    Assert.Equal("DISTORSIONE DEL COLLO", c.DatiCertificato.Diagnosi);
+                    Assert.IsType<PrognosiNormale>(c.DatiCertificato.Prognosi);
+                    Assert.Equal("CADUTA DA SCALA", c.Evento.CauseCircostanze);
+                    Assert.Equal("ACME SRL", c.DatoreLavoro.RagioneSociale);
+                    Assert.Equal("ROSSI", Ui.Field<TextBox>(Ui.Field<Page1>(form, "page1"), "tbLCognome").Text);
+
+                    Assert.Equal(new[] { "Il file selezionato non è valido." }, Ui.Answering(() => Ui.Call(form, "btnCaricaDoc_Click"), dialog => Ui.ChooseFile(dialog, notACertificate)));
+                    Assert.Same(c, Certificato(form));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(notACertificate);
+            }
+        }
+    }
+}
