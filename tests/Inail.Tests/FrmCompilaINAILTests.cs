@@ -134,7 +134,7 @@ namespace Inail.Tests
         }
 
         [Fact]
-        public void GeneraSavesTheCertificateThatCaricaLoadsBack()
+        public void GeneraSavesAValidCertificateThatCaricaLoadsBack()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             string notACertificate = Path.GetTempFileName();
@@ -147,7 +147,9 @@ namespace Inail.Tests
                     FillPage2(form);
                     Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
                     FillPage3(form);
-                    Assert.Empty(Ui.Answering(() => Ui.Call(form, "btnBinDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
+                    // In the host's debug mode the saved file is validated against Resources/Inail.xsd.
+                    Environment.SetEnvironmentVariable("MILLEWIN_DEBUG", "1");
+                    Assert.Equal(new[] { "Il file prodotto è valido e conforme al tracciato di Inail." }, Ui.Answering(() => Ui.Call(form, "btnBinDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
                 }
                 using (frmCompilaINAIL form = Open("1002"))
                 {
@@ -166,6 +168,7 @@ namespace Inail.Tests
             }
             finally
             {
+                Environment.SetEnvironmentVariable("MILLEWIN_DEBUG", null);
                 File.Delete(path);
                 File.Delete(notACertificate);
             }
