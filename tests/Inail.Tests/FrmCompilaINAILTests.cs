@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Inail.Resources;
 using log4net;
@@ -11,11 +10,14 @@ namespace Inail.Tests
     /// <summary>The certificate form as InailCom starts it, for the patients of the practice data.</summary>
     public class FrmCompilaINAILTests
     {
-        internal static frmCompilaINAIL Open(string patient)
+        static FrmCompilaINAILTests()
         {
             // The host defines the repository that the form logs to.
-            if (!LogManager.GetAllRepositories().Any(r => r.Name == "AutomaticLoginHtml"))
-                LogManager.CreateRepository("AutomaticLoginHtml");
+            LogManager.CreateRepository("AutomaticLoginHtml");
+        }
+
+        internal static frmCompilaINAIL Open(string patient)
+        {
             DAO.Millewin.Millewin millewin = new DAO.Millewin.Millewin();
             millewin.Connetti("INAIL", string.Empty, "bianchi", "segreta", null);
             frmCompilaINAIL form = new frmCompilaINAIL(millewin);
@@ -56,6 +58,19 @@ namespace Inail.Tests
             Ui.Field<TextBox>(page3, "textBoxOraAbbandono").Text = "08:30";
             Ui.Field<TextBox>(page3, "textBoxCauseCircostanze").Text = "CADUTA DA SCALA";
             Ui.Field<TextBox>(page3, "textBoxRagioneSociale").Text = "ACME SRL";
+        }
+
+        [Fact]
+        public void StartSignsInAndOpensTheFormForThePatient()
+        {
+            frmCompilaINAIL shown = null;
+            Ui.Answering(() => new InailCom().Start("bianchi", "segreta", "1001"), dialog =>
+            {
+                shown = (frmCompilaINAIL)dialog;
+                dialog.Close();
+            });
+            Assert.Equal("BIANCHI", Certificato(shown).Medico.Cognome);
+            Assert.Equal("ROSSI", Certificato(shown).Lavoratore.Anagrafica.Cognome);
         }
 
         [Fact]
