@@ -100,7 +100,7 @@ namespace Inail
 					    try
 					    { 
 						    string nomeComune = null;
-						    IComune c2 = mille.GetComuneFromIstat(cert.DatoreLavoro.Domicilio.DatiComunali.CodiceISTAT);
+						    ICity c2 = mille.GetComuneFromIstat(cert.DatoreLavoro.Domicilio.DatiComunali.CodiceISTAT);
 						    if (c2 != null) { nomeComune = c2.Nome; }
 						    if (!string.IsNullOrEmpty(nomeComune))
 						    { 

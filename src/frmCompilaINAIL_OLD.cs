@@ -6,8 +6,7 @@ using System.Text;
 using System.IO;
 using Millennium.Log;
 using Eu.Dedalus.MilleCommons.Beans;
-using Inail.Serialization;
-using Inail.Reporting;
+using Inail.Stampa;
 using Inail.Resources;
 using Millennium.PdfStamperXml;
 using Microsoft.Win32;
@@ -242,8 +241,8 @@ namespace Inail
                 }
 
 
-                // Any value other than Maschio, including an unset one, maps to F.
-                _certificato.Lavoratore.Anagrafica.Sesso = paziente.Sesso == Eu.Dedalus.MilleCommons.Beans.Sesso.Maschio ? FMType.M : FMType.F;
+                // Any value other than MASCHILE, including an unset one, maps to F.
+                _certificato.Lavoratore.Anagrafica.Sesso = paziente.Sesso == Beans.Sesso.MASCHILE ? FMType.M : FMType.F;
 
                 _certificato.Lavoratore.Anagrafica.Email = paziente.Email;
                 
@@ -483,8 +482,8 @@ namespace Inail
             {
                 if(_pagina3.Save(true))
                 {
-                    XmlSerializer xmlService = new XmlSerializer(_miniSignature);
-                    XmlDocument docSigned = xmlService.GetSignedCertificato(_certificato);
+                    XMLparser xmlService = new XMLparser(_miniSignature);
+                    XmlDocument docSigned = xmlService.GetXML(_certificato);
 
                     SaveFileDialog saveCertificato = new SaveFileDialog();
                     try
@@ -558,11 +557,11 @@ namespace Inail
             {
                 if(openCertificatoDialog.ShowDialog() == DialogResult.OK)
                 {           
-					XmlSerializer xmlService = new XmlSerializer(_miniSignature);
+					XMLparser xmlService = new XMLparser(_miniSignature);
 					List<CertificatoMedicoType> certificati = null;
 					try
 					{
-						certificati = xmlService.GetCertificatiFromFile(openCertificatoDialog.FileName);
+						certificati = xmlService.Deserialize(openCertificatoDialog.FileName);
 					}
 					catch
 					{
@@ -638,8 +637,8 @@ namespace Inail
             try
             {
 
-                HtmlApp repMgrInail = new HtmlApp(_miniSignature, _mw);
-                XmlDocument doc = repMgrInail.GetStampaCertificato(_certificato);
+                CertificatoXmlBuilder repMgrInail = new CertificatoXmlBuilder(_miniSignature, _mw);
+                XmlDocument doc = repMgrInail.CreaDocumentoCertificato(_certificato);
 
                 if (doc != null)
                 {
