@@ -25,19 +25,12 @@ namespace Beans
 
         public IdMwPatient(string patientId)
         {
-            if (patientId == null)
-                throw new ArgumentNullException("patientId");
             this.idStr = patientId;
         }
 
         public string IdStr
         {
             get { return this.idStr; }
-        }
-
-        public override string ToString()
-        {
-            return this.idStr;
         }
     }
 
@@ -152,11 +145,6 @@ namespace Beans
         }
 
         public string Id { get; private set; }
-
-        public override string ToString()
-        {
-            return this.Id;
-        }
     }
 }
 
@@ -187,10 +175,5 @@ namespace Eu.Dedalus.MilleCommons.Beans
         public string Provincia { get; private set; }
         public string CodiceCatastale { get; private set; }
         public string CodiceIstat { get; private set; }
-
-        public override string ToString()
-        {
-            return this.Nome;
-        }
     }
 }

@@ -12,24 +12,14 @@ namespace Millennium.Log
 {
     public static class LoggerManager
     {
-        private static readonly object RepositoryLock = new object();
-
         /// <summary>
         /// Configures the log4net repository with that name from the file, creating the repository
         /// first when it does not exist.
         /// </summary>
         public static void AddToLogger(string repositoryName, FileInfo configFile)
         {
-            if (string.IsNullOrEmpty(repositoryName))
-                throw new ArgumentException("The repository name is empty.", "repositoryName");
-            if (configFile == null)
-                throw new ArgumentNullException("configFile");
-            ILoggerRepository repository;
-            lock (RepositoryLock)
-            {
-                repository = LogManager.GetAllRepositories().FirstOrDefault(r => r.Name == repositoryName)
-                    ?? LogManager.CreateRepository(repositoryName);
-            }
+            ILoggerRepository repository = LogManager.GetAllRepositories().FirstOrDefault(r => r.Name == repositoryName)
+                ?? LogManager.CreateRepository(repositoryName);
             XmlConfigurator.Configure(repository, configFile);
         }
     }

@@ -5,7 +5,6 @@
 
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Beans;
@@ -19,20 +18,15 @@ namespace MilleBridge
     public class CapManager : IDisposable
     {
         private readonly DBConnectionParams pars;
-        private bool disposed;
 
         public CapManager(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
             this.pars = pars;
         }
 
         /// <summary>The CAPs of the town with that name (ignoring case), in file order; never null.</summary>
         public List<Cap> GetCapList(string nomeComune)
         {
-            if (this.disposed)
-                throw new ObjectDisposedException("CapManager");
             if (string.IsNullOrWhiteSpace(nomeComune))
                 return new List<Cap>();
             string wanted = nomeComune.Trim();
@@ -48,7 +42,6 @@ namespace MilleBridge
 
         public void Dispose()
         {
-            this.disposed = true;
         }
     }
 }
@@ -86,8 +79,6 @@ namespace MilleBridge.Adapter
 
         public ComuniAdapter(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
             this.pars = pars;
         }
 
@@ -103,8 +94,6 @@ namespace MilleBridge.Adapter
 
         public DescrizioniAdpater(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
             this.pars = pars;
         }
 
@@ -140,8 +129,6 @@ namespace MilleBridge.Adapter
 
         public ProblemaPrescrAdapter(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
             this.pars = pars;
         }
 
@@ -169,8 +156,6 @@ namespace MilleBridge.Adapter
 
         public PazienteAdapter(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
             this.pars = pars;
         }
 
@@ -192,10 +177,7 @@ namespace MilleBridge.Adapter
                 this.CodiceComuneNascita = PracticeData.Text(p, "CodiceComuneNascita");
                 this.ComuneNascita = PracticeData.Text(p, "ComuneNascita");
                 this.ProvinciaNascita = PracticeData.Text(p, "ProvinciaNascita");
-                string sesso = PracticeData.Text(p, "Sesso");
-                if (string.IsNullOrEmpty(sesso))
-                    throw new InvalidDataException("Patient " + PracticeData.Text(p, "id") + " has no Sesso.");
-                this.Sesso = (Sesso)Enum.Parse(typeof(Sesso), sesso, true);
+                this.Sesso = (Sesso)Enum.Parse(typeof(Sesso), PracticeData.Text(p, "Sesso"), true);
                 this.Email = PracticeData.Text(p, "Email");
                 this.Telefono = PracticeData.Text(p, "Telefono");
                 this.Cellulare = PracticeData.Text(p, "Cellulare");

@@ -91,9 +91,6 @@ namespace DAO.Millewin
         /// <summary>The signed-in user's option with that key, or null (also when nobody is signed in).</summary>
         public string GetOpzione(TipoOpzione tipo, string chiave)
         {
-            CheckTipo(tipo);
-            if (chiave == null)
-                throw new ArgumentNullException("chiave");
             if (this.user == null)
                 return null;
             XElement option = FindOption(PracticeData.FindUtente(PracticeData.Load(this.pars), this.user.Username), tipo, chiave);
@@ -103,17 +100,10 @@ namespace DAO.Millewin
         /// <summary>Stores the signed-in user's option in the data file; a null value removes it.</summary>
         public void SetOpzione(TipoOpzione tipo, string chiave, string valore)
         {
-            CheckTipo(tipo);
-            if (chiave == null)
-                throw new ArgumentNullException("chiave");
-            if (this.user == null)
-                throw new InvalidOperationException("No user is signed in.");
             string username = this.user.Username;
             PracticeData.Update(this.pars, root =>
             {
                 XElement utente = PracticeData.FindUtente(root, username);
-                if (utente == null)
-                    throw new InvalidOperationException("The signed-in user is no longer in the data file.");
                 XElement option = FindOption(utente, tipo, chiave);
                 if (valore == null)
                 {
@@ -169,14 +159,10 @@ namespace DAO.Millewin
         public void InserisciCertificatoConAllegato(IIdMw paziente, string p2, string p3, string p4,
             string percorsoAllegato, DateTime data, DateTime? dataInizio, int? giorni, string p9)
         {
-            if (paziente == null)
-                throw new ArgumentNullException("paziente");
             string id = paziente.IdStr;
             string username = this.user == null ? null : this.user.Username;
             PracticeData.Update(this.pars, root =>
             {
-                if (PracticeData.FindPaziente(root, id) == null)
-                    throw new ArgumentException("No patient with id " + id + ".", "paziente");
                 XElement record = new XElement("certificato",
                     new XAttribute("paziente", id),
                     new XAttribute("data", PracticeData.Format(data)));
@@ -193,12 +179,6 @@ namespace DAO.Millewin
                 record.SetAttributeValue("p9", p9);
                 PracticeData.Child(root, "certificati").Add(record);
             });
-        }
-
-        private static void CheckTipo(TipoOpzione tipo)
-        {
-            if (tipo != TipoOpzione.Utente)
-                throw new ArgumentOutOfRangeException("tipo");
         }
 
         private static XElement FindOption(XElement utente, TipoOpzione tipo, string chiave)
@@ -229,7 +209,6 @@ namespace DAO.Millewin
     /// <summary>The process-wide manager of the host connection.</summary>
     public class ManagerProxy
     {
-        private static readonly object InstanceLock = new object();
         private static ManagerProxy instance;
 
         private ManagerProxy()
@@ -245,12 +224,9 @@ namespace DAO.Millewin
 
         public static ManagerProxy getInstance()
         {
-            lock (InstanceLock)
-            {
-                if (instance == null)
-                    instance = new ManagerProxy();
-                return instance;
-            }
+            if (instance == null)
+                instance = new ManagerProxy();
+            return instance;
         }
 
         public DebugMessageManager DebugMessageManager { get; private set; }

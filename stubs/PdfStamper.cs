@@ -21,10 +21,6 @@ namespace Millennium.PdfStamperXml
         /// </summary>
         public void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool flag)
         {
-            if (xml == null)
-                throw new ArgumentNullException("xml");
-            if (string.IsNullOrEmpty(outputPdfPath))
-                throw new ArgumentException("The output path is empty.", "outputPdfPath");
             File.WriteAllText(outputPdfPath, xml, new UTF8Encoding(false));
         }
     }

@@ -42,42 +42,19 @@ namespace HostStubs
 {
     internal static class PracticeData
     {
-        private const string RootName = "practice";
-        private static readonly object FileLock = new object();
 
         /// <summary>Reads the whole data file; returns its root element.</summary>
         internal static XElement Load(DBConnectionParams pars)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
-            lock (FileLock)
-            {
-                return Read(pars.DataFile).Root;
-            }
+            return XDocument.Load(pars.DataFile).Root;
         }
 
         /// <summary>Reads the data file, applies the change to its root and writes it back.</summary>
         internal static void Update(DBConnectionParams pars, Action<XElement> change)
         {
-            if (pars == null)
-                throw new ArgumentNullException("pars");
-            lock (FileLock)
-            {
-                XDocument document = Read(pars.DataFile);
-                change(document.Root);
-                document.Save(pars.DataFile);
-            }
-        }
-
-        private static XDocument Read(string path)
-        {
-            if (!File.Exists(path))
-                throw new FileNotFoundException(
-                    "The practice data file was not found (set " + GenericUtils.DataFileVariable + " to its path).", path);
-            XDocument document = XDocument.Load(path);
-            if (document.Root == null || document.Root.Name != RootName)
-                throw new InvalidDataException("The practice data file " + path + " has no <" + RootName + "> root.");
-            return document;
+            XDocument document = XDocument.Load(pars.DataFile);
+            change(document.Root);
+            document.Save(pars.DataFile);
         }
 
         /// <summary>The attribute's value, or null when it is missing.</summary>

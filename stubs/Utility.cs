@@ -16,8 +16,6 @@ namespace Utility
     {
         public DBConnectionParams(string dataFile)
         {
-            if (string.IsNullOrEmpty(dataFile))
-                throw new ArgumentException("The data file path is empty.", "dataFile");
             this.DataFile = dataFile;
         }
 
@@ -46,14 +44,9 @@ namespace Utility
         /// <summary>Parses a connection string made by MilleDbCnnString.</summary>
         public static DBConnectionParams GetParamsFromMillePs_dsn(string dsn)
         {
-            if (string.IsNullOrEmpty(dsn))
-                throw new ArgumentException("The connection string is empty.", "dsn");
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder.ConnectionString = dsn;
-            object dataSource;
-            if (!builder.TryGetValue(DataSourceKey, out dataSource) || string.IsNullOrEmpty(dataSource as string))
-                throw new ArgumentException("The connection string names no Data Source.", "dsn");
-            return new DBConnectionParams(Path.GetFullPath((string)dataSource));
+            return new DBConnectionParams(Path.GetFullPath((string)builder[DataSourceKey]));
         }
 
         private static string DataFilePath()
@@ -112,11 +105,6 @@ namespace Utility.SMTPEmail
                     return false;
                 }
             }
-        }
-
-        public override string ToString()
-        {
-            return this.text;
         }
     }
 }
