@@ -15,21 +15,16 @@ namespace Inail.Resources
         {
         }
 
+        /// <summary>The columns of a NazioneCittadinanza row; nothing reads the short and citizenship forms.</summary>
         public NazioneCittadinanza(string belfiore, string formatoBreve, string descrizione, string formatoCittadinanza)
         {
             CodiceBelfiore = belfiore;
-            FormatoBreve = formatoBreve;
             Descrizione = descrizione;
-            FormatoCittadinanza = formatoCittadinanza;
         }
 
         public string CodiceBelfiore { get; set; }
 
-        public string FormatoBreve { get; set; }
-
         public string Descrizione { get; set; }
-
-        public string FormatoCittadinanza { get; set; }
 
         public string CodiceNazione => CodiceBelfiore;
 

@@ -93,6 +93,8 @@ namespace Inail.Tests
             using (frmCompilaINAIL form = Open("1002"))
             {
                 Assert.Equal("Z110", Certificato(form).Lavoratore.Anagrafica.DatiComunali.Nazione);
+                // A domicile at the residence's address is not copied.
+                Assert.Null(Certificato(form).Lavoratore.DomicilioLavoratore.Indirizzo);
             }
             using (frmCompilaINAIL form = new frmCompilaINAIL(new DAO.Millewin.Millewin()))
             {

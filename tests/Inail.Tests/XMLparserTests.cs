@@ -100,6 +100,12 @@ namespace Inail.Tests
         }
 
         [Fact]
+        public void Version14LeavesOutTheUserCertificateId()
+        {
+            Assert.Equal(0, new XMLparser("1.4").GetXML(Certificato(new AssenzaPrognosi())).GetElementsByTagName("IdentificativoCertificatoUtente").Count);
+        }
+
+        [Fact]
         public void AFileThatIsNotACertificateGivesNoCertificate()
         {
             string path = Path.GetTempFileName();
