@@ -2,7 +2,7 @@
 // database connection string and its parameters, and the e-mail address check. Here the "database"
 // is one XML file (see PracticeData.cs): the connection string names it as its Data Source. The file
 // is the one named by the environment variable MILLEWIN_DATA when that is set, else practice.xml
-// beside this assembly (or, failing that, in the application's base folder).
+// in the application's base folder.
 
 using System;
 using System.Data.Common;
@@ -54,20 +54,7 @@ namespace Utility
             string fromEnvironment = Environment.GetEnvironmentVariable(DataFileVariable);
             if (!string.IsNullOrEmpty(fromEnvironment))
                 return Path.GetFullPath(fromEnvironment);
-
-            string besideAssembly = null;
-            string location = typeof(GenericUtils).Assembly.Location;
-            if (!string.IsNullOrEmpty(location))
-            {
-                besideAssembly = Path.Combine(Path.GetDirectoryName(location), DefaultDataFileName);
-                if (File.Exists(besideAssembly))
-                    return besideAssembly;
-            }
-            // A shadow-copied assembly is not beside its data file; the application folder is.
-            string inBaseDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DefaultDataFileName);
-            if (File.Exists(inBaseDirectory) || besideAssembly == null)
-                return inBaseDirectory;
-            return besideAssembly;
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DefaultDataFileName);
         }
     }
 }
