@@ -292,7 +292,7 @@ namespace Inail
                             // Se il civico non è in via e il numero civico non è già esplicitamente presente.
                             // L'aggiungo al civico.
                             if (paziente.Residenza.Via.EndsWith(".") &&
-                                string.IsNullOrEmpty(paziente.Domicilio.Numero))
+                                string.IsNullOrEmpty(paziente.Residenza.Numero))
                             {
                                 // Ogni Residenza ha un '.' alla fine. bisogna sottrarre il civico per recuperare l'indirizzo senza civico.
                                 certificato.Lavoratore.ResidenzaLavoratore.Indirizzo = paziente.Residenza.Via.Substring(0, paziente.Residenza.Via.LastIndexOf("."));

@@ -105,6 +105,15 @@ namespace Inail.Tests
         }
 
         [Fact]
+        public void AResidenceStreetEndingInADotKeepsItsOwnNumberAsCivico()
+        {
+            using (frmCompilaINAIL form = Open("1003"))
+            {
+                Assert.Equal("7", Certificato(form).Lavoratore.ResidenzaLavoratore.Civico);
+            }
+        }
+
+        [Fact]
         public void AvantiMovesOnOnlyFromACompletePageAndIndietroGoesBack()
         {
             using (frmCompilaINAIL form = Open("1001"))
