@@ -17,9 +17,7 @@ namespace Inail
             this.versione = versioneXsd;
 
             this.doc = new XmlDocument();
-            // The declaration node is created but never appended, so GetXML returns a document
-            // with no XML declaration unless the caller adds one.
-            this.doc.CreateXmlDeclaration("1.0", "UTF-8", null);
+            this.doc.AppendChild(this.doc.CreateXmlDeclaration("1.0", "UTF-8", null));
 
         }
 
@@ -54,14 +52,16 @@ namespace Inail
         public static string RemoveXmlInvalidChar(string xml)
         {
             StringBuilder buffer = new StringBuilder(xml.Length);
-            // The check runs on single UTF-16 code units, so each half of a surrogate pair
-            // (0xD800–0xDFFF) fails IsValidXmlChar and is removed. Characters above U+FFFF are
-            // therefore dropped as well, even though the last range of IsValidXmlChar allows them.
-            foreach (char c in xml)
+            // A surrogate pair is checked as the one character above U+FFFF that it encodes.
+            for (int i = 0; i < xml.Length; i++)
             {
-                if (IsValidXmlChar(c))
+                if (char.IsSurrogatePair(xml, i))
                 {
-                    buffer.Append(c);
+                    buffer.Append(xml, i++, 2);
+                }
+                else if (IsValidXmlChar(xml[i]))
+                {
+                    buffer.Append(xml[i]);
                 }
             }
             return buffer.ToString();

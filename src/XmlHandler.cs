@@ -34,7 +34,7 @@ namespace Inail
             // append a second root element, and XmlDocument allows only one document element, so
             // it throws.
             xmlDocument = new XmlDocument();
-            xmlDocument.CreateXmlDeclaration(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564879838), w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694990), null);
+            xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564879838), w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694990), null));
         }
 
         /// <summary>

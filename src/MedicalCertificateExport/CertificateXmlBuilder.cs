@@ -36,7 +36,7 @@ namespace MedicalCertificateExport
 			try
 			{
 				_document = new XmlDocument();
-				_document.CreateXmlDeclaration(EncryptedStrings.ga2VbanpmL(-463604822 ^ -463628426), EncryptedStrings.ga2VbanpmL(unchecked(1232606437 - -485986366) ^ 1718600133), null);
+				_document.AppendChild(_document.CreateXmlDeclaration(EncryptedStrings.ga2VbanpmL(-463604822 ^ -463628426), EncryptedStrings.ga2VbanpmL(unchecked(1232606437 - -485986366) ^ 1718600133), null));
 				XmlElement xmlElement = _document.CreateElement(EncryptedStrings.ga2VbanpmL(1857183377 ^ 1857174117));
 				XmlElement xmlElement2 = BuildCertificateElement(c);
 				// The certificate element is appended only when it isn't null. An empty
@@ -146,28 +146,28 @@ namespace MedicalCertificateExport
 							{
 								AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(~384297264 ^ -384273611), EncryptedStrings.ga2VbanpmL(1725928091 << 5 ^ -604883416), c.Lavoratore.Anagrafica.DatiComunali.SiglaProvincia);
 							}
-							if (c.Lavoratore.Anagrafica.DataNascita.HasValue)
+						}
+						if (c.Lavoratore.Anagrafica.DataNascita.HasValue)
+						{
+							// Day and month are padded to two digits, so 5 March is written as
+							// "05" and "03". The year is written as it is, for example "2019".
+							string text = c.Lavoratore.Anagrafica.DataNascita.Value.Day.ToString();
+							if (text.Length < 2)
 							{
-								// Day and month are padded to two digits, so 5 March is written as
-								// "05" and "03". The year is written as it is, for example "2019".
-								string text = c.Lavoratore.Anagrafica.DataNascita.Value.Day.ToString();
-								if (text.Length < 2)
-								{
-									text = text.PadLeft(2, '0');
-								}
-								AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(-322258949 >> 6 ^ -5026615), EncryptedStrings.ga2VbanpmL(~-1549873128 ^ 1549879983), text);
-								string text2 = c.Lavoratore.Anagrafica.DataNascita.Value.Month.ToString();
-								if (text2.Length < 2)
-								{
-									text2 = text2.PadLeft(2, '0');
-								}
-								AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(1108060452 >> 4 ^ 69262500), EncryptedStrings.ga2VbanpmL(1108060452 >> 4 ^ 69263322), text2);
-								AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(280909777 << 2 ^ 1123629334), EncryptedStrings.ga2VbanpmL(805721666 ^ 805712650), c.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
+								text = text.PadLeft(2, '0');
 							}
-							if (!string.IsNullOrEmpty(c.Lavoratore.Anagrafica.DatiComunali.Nazione))
+							AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(-322258949 >> 6 ^ -5026615), EncryptedStrings.ga2VbanpmL(~-1549873128 ^ 1549879983), text);
+							string text2 = c.Lavoratore.Anagrafica.DataNascita.Value.Month.ToString();
+							if (text2.Length < 2)
 							{
-								AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(unchecked(-1017178933 + 32005969) ^ -985197966), EncryptedStrings.ga2VbanpmL(1418132786 ^ 1418107002), c.Lavoratore.Anagrafica.DatiComunali.Nazione);
+								text2 = text2.PadLeft(2, '0');
 							}
+							AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(1108060452 >> 4 ^ 69262500), EncryptedStrings.ga2VbanpmL(1108060452 >> 4 ^ 69263322), text2);
+							AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(280909777 << 2 ^ 1123629334), EncryptedStrings.ga2VbanpmL(805721666 ^ 805712650), c.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
+						}
+						if (c.Lavoratore.Anagrafica.DatiComunali != null && !string.IsNullOrEmpty(c.Lavoratore.Anagrafica.DatiComunali.Nazione))
+						{
+							AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(unchecked(-1017178933 + 32005969) ^ -985197966), EncryptedStrings.ga2VbanpmL(1418132786 ^ 1418107002), c.Lavoratore.Anagrafica.DatiComunali.Nazione);
 						}
 						if (!string.IsNullOrEmpty(c.Lavoratore.Anagrafica.CodiceFiscale))
 						{
@@ -250,12 +250,12 @@ namespace MedicalCertificateExport
 					{
 						AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(-1372788133 ^ -1372814753), EncryptedStrings.ga2VbanpmL(~-1737872633 ^ 1737863600), c.Evento.NomeComuneEvento);
 					}
-					else if (!string.IsNullOrEmpty(c.Evento.DatiComunali.CodiceISTAT))
+					else if (c.Evento.DatiComunali != null && !string.IsNullOrEmpty(c.Evento.DatiComunali.CodiceISTAT))
 					{
 						string value3 = _millewin.DecodificaComuneDaCatastale(_millewin.DecodificaCatastaleDaIstat(c.Evento.DatiComunali.CodiceISTAT));
 						AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(~-754987340 ^ 754997583), EncryptedStrings.ga2VbanpmL(-83919332 ^ -83944620), value3);
 					}
-					if (!string.IsNullOrEmpty(c.DatiCertificato.Prescrizioni))
+					if (c.DatiCertificato != null && !string.IsNullOrEmpty(c.DatiCertificato.Prescrizioni))
 					{
 						AppendField(xmlDocument, xmlElement, EncryptedStrings.ga2VbanpmL(unchecked(-1447885650 - -568411880) ^ -879483980), EncryptedStrings.ga2VbanpmL(-1936522538 ^ -1936496800), c.DatiCertificato.Prescrizioni);
 					}

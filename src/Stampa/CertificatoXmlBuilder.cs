@@ -34,9 +34,7 @@ namespace Inail.Stampa
                 // this assignment; calling CreaElementoCertificato directly before any
                 // CreaDocumentoCertificato call would dereference a null documento.
                 documento = new System.Xml.XmlDocument();
-                // The declaration node is created but never appended, so it does not appear in the
-                // returned document.
-                documento.CreateXmlDeclaration(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(69540715 ^ 69566391), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823561255), null);
+                documento.AppendChild(documento.CreateXmlDeclaration(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(69540715 ^ 69566391), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823561255), null));
                 System.Xml.XmlElement radice = documento.CreateElement(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790515236));
                 // If building the certificate element throws, the catch below logs it and the
                 // whole method returns null instead of a partial document.
@@ -158,31 +156,29 @@ namespace Inail.Stampa
                             {
                                 AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588784831), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2037823589 ^ -2037833005), certificato.Lavoratore.Anagrafica.DatiComunali.SiglaProvincia);
                             }
-                            // The birth date is written only when the birth place data object is
-                            // present, because this block sits inside the DatiComunali check.
-                            if (certificato.Lavoratore.Anagrafica.DataNascita.HasValue)
+                        }
+                        if (certificato.Lavoratore.Anagrafica.DataNascita.HasValue)
+                        {
+                            string giornoNascita = certificato.Lavoratore.Anagrafica.DataNascita.Value.Day.ToString();
+                            // Day and month are padded to two digits so every date cell has a
+                            // fixed width; for example day 5 becomes "05" while 12 stays "12".
+                            // The year is written as is.
+                            if (giornoNascita.Length < 2)
                             {
-                                string giornoNascita = certificato.Lavoratore.Anagrafica.DataNascita.Value.Day.ToString();
-                                // Day and month are padded to two digits so every date cell has a
-                                // fixed width; for example day 5 becomes "05" while 12 stays "12".
-                                // The year is written as is.
-                                if (giornoNascita.Length < 2)
-                                {
-                                    giornoNascita = giornoNascita.PadLeft(2, '0');
-                                }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20379780), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790515608), giornoNascita);
-                                string meseNascita = certificato.Lavoratore.Anagrafica.DataNascita.Value.Month.ToString();
-                                if (meseNascita.Length < 2)
-                                {
-                                    meseNascita = meseNascita.PadLeft(2, '0');
-                                }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43062125), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), meseNascita);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-1848637955 ^ 1848613968), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813821538), certificato.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
+                                giornoNascita = giornoNascita.PadLeft(2, '0');
                             }
-                            if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.Nazione))
+                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20379780), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790515608), giornoNascita);
+                            string meseNascita = certificato.Lavoratore.Anagrafica.DataNascita.Value.Month.ToString();
+                            if (meseNascita.Length < 2)
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861384099), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), certificato.Lavoratore.Anagrafica.DatiComunali.Nazione);
+                                meseNascita = meseNascita.PadLeft(2, '0');
                             }
+                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43062125), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), meseNascita);
+                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-1848637955 ^ 1848613968), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813821538), certificato.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
+                        }
+                        if (certificato.Lavoratore.Anagrafica.DatiComunali != null && !string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.Nazione))
+                        {
+                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861384099), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), certificato.Lavoratore.Anagrafica.DatiComunali.Nazione);
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.CodiceFiscale))
                         {
