@@ -202,8 +202,10 @@ namespace Inail
                 {
                     // A code missing from the nation list makes the assignment throw or leave no
                     // selection. It is only logged, so loading carries on with the remaining
-                    // fields.
+                    // fields. The change of nation clears the stored town name, which is put back.
+                    string nomeComune = this.certificato.Lavoratore.Anagrafica.DatiComunali.NomeComune;
                     this.cmbVigNazione.SelectedValue = this.certificato.Lavoratore.Anagrafica.DatiComunali.Nazione;
+                    this.certificato.Lavoratore.Anagrafica.DatiComunali.NomeComune = nomeComune;
                 }
                 catch (Exception ex)
                 {
@@ -712,7 +714,9 @@ namespace Inail
                 MessageBox.Show("Inserire la nazione di residenza del lavoratore");
                 return false;
             }
-            if (string.IsNullOrEmpty(this.certificato.Lavoratore.ResidenzaLavoratore.CAP))
+            // A foreign residence has no CAP and no ISTAT code: Save writes neither for it.
+            if (this.certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione.Equals("ITALIA")
+                && string.IsNullOrEmpty(this.certificato.Lavoratore.ResidenzaLavoratore.CAP))
             {
                 MessageBox.Show("Inserire il CAP di residenza del lavoratore");
                 return false;
@@ -734,9 +738,8 @@ namespace Inail
                 MessageBox.Show("L'indirizzo di residenza del lavoratore è troppo corto");
                 return false;
             }
-            // Required for foreign residences too, where SetCertificato shows "000000" but Save
-            // never writes a code into the model.
-            if (string.IsNullOrEmpty(this.certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT))
+            if (this.certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione.Equals("ITALIA")
+                && string.IsNullOrEmpty(this.certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT))
             {
                 MessageBox.Show("Inserire il comune di residenza del lavoratore");
                 return false;
@@ -1217,6 +1220,7 @@ namespace Inail
                     this.tbLComuneDimora.Text = comune.Nome;
                     this.tbLComuneDimora.ReadOnly = true;                    
                     this.certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT = comune.CodiceIstat;
+                    this.certificato.Lavoratore.DomicilioLavoratore.CAP = string.Empty;
                     this.tbLComuneDimoraIstat.Text = comune.CodiceIstat;
 
                     //Recupero i cap dal db
@@ -1254,7 +1258,9 @@ namespace Inail
         /// </summary>
         private void cmbVigNazione_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.certificato != null)
+            // Text typed into the combo that matches no nation leaves no selection, and changes
+            // nothing, as in Save.
+            if (this.certificato != null && cmbVigNazione.SelectedValue != null)
             {
                 // A foreign nation wipes the stored ISTAT code and shows "000000", so an earlier
                 // Italian town cannot survive.
@@ -1478,6 +1484,7 @@ namespace Inail
                     this.tbResCitta.Text = comune.Nome;
                     this.tbResCitta.ReadOnly = true;
                     this.certificato.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT = comune.CodiceIstat;
+                    this.certificato.Lavoratore.ResidenzaLavoratore.CAP = string.Empty;
                     this.tbResIstat.Text = comune.CodiceIstat;
 
                     //Recupero i cap dal db
@@ -1548,6 +1555,7 @@ namespace Inail
                     tbDimPressoCitta.Text = comune.Nome;
                     tbDimPressoCitta.ReadOnly = true;                    
                     this.certificato.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT = comune.CodiceIstat;
+                    this.certificato.Lavoratore.DomicilioCureLavoratore.CAP = string.Empty;
                     tbDimPressoIstat.Text = comune.CodiceIstat;
 
                     //Recupero i cap dal db

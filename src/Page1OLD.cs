@@ -268,7 +268,8 @@ namespace Inail
                 MessageBox.Show("Attenzione! Inserire il luogo del domicilio dell'assistito.");
                 return false;
             }
-            if (string.IsNullOrEmpty(c.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione))
+            // An Italian domicile is saved with an empty nation, so only a missing one is rejected.
+            if (c.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione == null)
             {
                 MessageBox.Show("Attenzione! Inserire la nazione del domicilio dell'assistito.");
                 return false;
@@ -568,17 +569,19 @@ namespace Inail
         {
         }
 
+        private ToolTip tool = new ToolTip();
+
         private void button1_Click(object c, EventArgs e)
         {
-            ToolTip tool = new ToolTip();
-            // A new tooltip is created on every entry into the field. It stays visible for 5
+            // The one tooltip is shown again on every entry into the field. It stays visible for 5
             // seconds, 20 pixels below the box.
             tool.Show("Fornisci un idFornitore 'Anonimo' \n con cui identificare al sistema Inail il fornitore", this.txtIdFornitore, 0, 20, 5 * 1000);
         }
 
         private void txtCodIstatDom_Validating(object c, System.EventArgs e)
         {
-            if(this.c != null)
+            // Typed text that matches no nation leaves no selection and changes nothing.
+            if(this.c != null && cmbNazioneLav.SelectedValue != null)
             {
                 // The value "100" is the only nation key treated as the home country. Any other
                 // key forces the birthplace to the foreign marker and disables the municipality

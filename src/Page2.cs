@@ -74,7 +74,10 @@ namespace Inail
 			// was.
 			if (!string.IsNullOrEmpty(c.DatiCertificato.CodiceIstat) && this._certificato.DatiCertificato.CodiceIstat != EncodedStrings.Get(2139060290 << 5 ^ -269542782))
 			{
+				// Checking the box clears the code, which is put back before it is looked up.
+				string codiceIstat = this._certificato.DatiCertificato.CodiceIstat;
 				this.chkStrainiero.Checked = true;
+				this._certificato.DatiCertificato.CodiceIstat = codiceIstat;
 				try
 				{
 					string nome = null;
@@ -107,6 +110,7 @@ namespace Inail
 			}
 			else if (!string.IsNullOrEmpty(c.DatiCertificato.CodiceIstat))
 			{
+				this.chkStrainiero.Checked = false;
 				this.txtComuneProvenienza.Text = EncodedStrings.Get(~(-1848637955) ^ 1848633552);
 				this._certificato.DatiCertificato.NomeComune = this.txtComuneProvenienza.Text;
 			}

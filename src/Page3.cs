@@ -61,30 +61,37 @@ namespace Inail
             // page 2a
 
             // evento
-            // parse nazione into the appropriate RadioButton.
-            if (_certificato.Evento.DatiComunali.Nazione == Constants.ITALY)
+            // parse nazione into the appropriate RadioButton. The radio handlers clear the
+            // country, ISTAT code and town in the certificate, so they are put back.
+            string nazione = _certificato.Evento.DatiComunali.Nazione;
+            string codiceIstat = _certificato.Evento.DatiComunali.CodiceISTAT;
+            string nomeComune = _certificato.Evento.DatiComunali.NomeComune;
+            if (nazione == Constants.ITALY)
             {
                 radioButtonItalia.Checked = true;
             }
-            else if (!string.IsNullOrEmpty(_certificato.Evento.DatiComunali.Nazione))
+            else if (!string.IsNullOrEmpty(nazione))
             {
                 radioButtonEstero.Checked = true;
                 try
                 {
                     // A country code that is missing from the bound list is only logged, and the
                     // combo keeps its current selection.
-                    comboBoxNazione.SelectedValue = _certificato.Evento.DatiComunali.Nazione;
+                    comboBoxNazione.SelectedValue = nazione;
                 }
                 catch (Exception e)
                 {
                     _Log.Warn(this, e);
                 }
             }
+            _certificato.Evento.DatiComunali.Nazione = nazione;
+            _certificato.Evento.DatiComunali.CodiceISTAT = codiceIstat;
+            _certificato.Evento.DatiComunali.NomeComune = nomeComune;
 
             textBoxEventoIndirizzo.Text = _certificato.Evento.Indirizzo;
             textBoxEventoCivico.Text = _certificato.Evento.Civico;
             // A stored town name takes precedence. The ISTAT lookup runs only when the name is
-            // empty and the country is Italy.
+            // empty and the country is Italy; an event abroad shows its foreign town.
             if (!string.IsNullOrEmpty(_certificato.Evento.DatiComunali.NomeComune))
             {
                 textBoxEventoComune.Text = _certificato.Evento.DatiComunali.NomeComune;
@@ -135,6 +142,10 @@ namespace Inail
                     // the read-only ISTAT box.
                     textBoxEventoIstat.Text = "Il codice ISTAT serve solo per l'Italia";
                 }
+            }
+            else if (!string.IsNullOrEmpty(nazione) && nazione != Constants.ITALY)
+            {
+                textBoxEventoComune.Text = _certificato.Evento.DatiComunali.ComuneEstero;
             }
             if (_certificato.Evento.DataEvento.HasValue)
             {
@@ -477,7 +488,9 @@ namespace Inail
                 }
             }
 
-            if (string.IsNullOrEmpty(_certificato.Evento.DatiComunali.CodiceISTAT))
+            // Only an event in Italy has an ISTAT code: choosing abroad clears it.
+            if (_certificato.Evento.DatiComunali.Nazione.Equals(Constants.ITALY)
+                && string.IsNullOrEmpty(_certificato.Evento.DatiComunali.CodiceISTAT))
             {
                 MessageBox.Show("Manca codice ISTAT luogo dove si è verificato l'evento");
                 return false;
@@ -717,7 +730,7 @@ namespace Inail
                         else //> di due è considerato come una ora in 23:30
                         {
                             ore = x.Substring(0, 2);
-                            if (x.Length >= n + 2)
+                            if (x.Length > n + 2)
                             { 
                                 cen = x.Substring(n + 1, 2);
                             }
@@ -778,13 +791,13 @@ namespace Inail
                 }
                 else //verifica se è nel range
                 {
-                    // ore and cen are the parts built above. The range accepts hours 0 to 24 and
-                    // minutes 0 to 59, so "24:59" passes.
+                    // ore and cen are the parts built above. The range accepts hours 0 to 23 and
+                    // minutes 0 to 59, the times that Save can store.
                     int intore = int.Parse(ore);
                     int intcen = int.Parse(cen);
-                    if (intore < 0 || intore > 24 || intcen < 0 || intcen >= 60)
+                    if (intore < 0 || intore > 23 || intcen < 0 || intcen >= 60)
                     {
-                        MessageBox.Show("Ora non valida: 00:00 - 24:00");
+                        MessageBox.Show("Ora non valida: 00:00 - 23:59");
                         e.Cancel = true;
                         textBox.Text = "";
                     }
@@ -852,7 +865,7 @@ namespace Inail
                         else //> di due è considerato come una ora in 23:30
                         {
                             ore = x.Substring(0, 2);
-                            if (x.Length >= n + 2)
+                            if (x.Length > n + 2)
                             {
                                 cen = x.Substring(n + 1, 2);
                             }
@@ -903,7 +916,7 @@ namespace Inail
                 // verifica che la stringa inserita corrisponda al formato hh:mm
                 if (!Regex.IsMatch(textBox.Text, pattern, RegexOptions.CultureInvariant))
                 {
-                    MessageBox.Show("Formato  di Ora non valido (00:00 - 24:00)");
+                    MessageBox.Show("Formato  di Ora non valido (00:00 - 23:59)");
                     e.Cancel = true;
                     textBox.Text = "";
                 }
@@ -911,9 +924,9 @@ namespace Inail
                 {
                     int intore = int.Parse(ore);
                     int intcen = int.Parse(cen);
-                    if (intore < 0 || intore > 24 || intcen < 0 || intcen >= 60)
+                    if (intore < 0 || intore > 23 || intcen < 0 || intcen >= 60)
                     {
-                        MessageBox.Show("Ora non valida (00:00 - 24:00)");
+                        MessageBox.Show("Ora non valida (00:00 - 23:59)");
                         e.Cancel = true;
                         textBox.Text = "";
                     }
@@ -935,6 +948,7 @@ namespace Inail
                     textBoxDatoreLavoroComune.Text = comune.Nome;
                     textBoxDatoreLavoroComune.ReadOnly = true;
                     _certificato.DatoreLavoro.Domicilio.CodiceISTAT = comune.CodiceIstat;
+                    _certificato.DatoreLavoro.Domicilio.Cap = string.Empty;
                     textBoxDatoreLavoroIstat.Text = comune.CodiceIstat;
                     using (var capManager = new CapManager(_m.Pars))
                     {
@@ -1714,7 +1728,7 @@ namespace Inail
                 // else branch.
                 if (_certificato.DatiCertificato.Prognosi != null && _certificato.DatiCertificato.Prognosi.GetType() == typeof(AssenzaPrognosi))
                 {
-                    textBoxOraAbbandono.ReadOnly = true;
+                    textBoxOraAbbandono.ReadOnly = !checkBoxAbbandono.Checked;
                     textBoxOraAbbandono.Enabled = true;
                     textBoxOraAbbandono.BackColor = SystemColors.Window;
 

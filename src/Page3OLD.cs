@@ -119,6 +119,12 @@ namespace Inail
 				// OraAbbandonoLavoro.
 				_cert.Evento.DataAbbandonoLavoro = new DateTime?(new DateTime(dtpDataAbbandonoLavoro.Value.Year, dtpDataAbbandonoLavoro.Value.Month, dtpDataAbbandonoLavoro.Value.Day));
 			}
+			else
+			{
+				// An unchecked picker removes the leave date and time.
+				_cert.Evento.DataAbbandonoLavoro = null;
+				_cert.Evento.OraAbbandonoLavoro = null;
+			}
 			try
 			{
 				// Relies on the "HH:mm" shape set by the Validating handler. If parsing fails, the
@@ -311,7 +317,7 @@ namespace Inail
 							// A separator past index 2 keeps only the first two characters as
 							// hours.
 							text = text3.Substring(0, 2);
-							if (text3.Length >= num + 2)
+							if (text3.Length > num + 2)
 							{
 								text2 = text3.Substring(num + 1, 2);
 							}

@@ -297,8 +297,8 @@ namespace Inail
 		}
 
 		/// <summary>
-		/// Choosing a comune writes its ISTAT code into the certificate at once, before Save is
-		/// called.
+		/// Choosing a comune writes its ISTAT code and name into the certificate at once, before
+		/// Save is called, and clears the CAP of the previous comune.
 		/// </summary>
 		private void butComune_Click(object sender, EventArgs e)
 		{
@@ -312,6 +312,8 @@ namespace Inail
 					textBoxCodiceIstat.Text = com.CodiceIstat;
 
 					cert.DatoreLavoro.Domicilio.DatiComunali.CodiceISTAT = com.CodiceIstat;
+					cert.DatoreLavoro.Domicilio.DatiComunali.NomeComune = com.Nome;
+					cert.DatoreLavoro.Domicilio.Cap = "";
 
 					using (CapManager cManager = new CapManager(mille.Pars))
 					{ 

@@ -57,33 +57,37 @@ namespace Inail
 
         private void buttonSearch_Click(object sender, EventArgs e)
         {
-            // An empty box does nothing; the grey hint text is not empty, so searching while the
-            // hint is shown runs a query with that hint text.
-            if (!string.IsNullOrEmpty(this.txtComune.Text))
+            // An empty box does nothing, and so does the hint text, which is shown in a colour
+            // other than black (see textBox1_KeyDown).
+            if (!string.IsNullOrEmpty(this.txtComune.Text) && this.txtComune.ForeColor == Color.Black)
             {
                 this.Cursor = Cursors.WaitCursor;
-                this.listComuni.Items.Clear();
-                // Results are sorted by Nome here, so the order does not depend on how GetComuni
-                // returns them.
-                foreach (Eu.Dedalus.MilleCommons.Beans.Comune comune in (from c in this.m.GetComuni(this.txtComune.Text) orderby c.Nome select c).ToList<Eu.Dedalus.MilleCommons.Beans.Comune>())
+                try
                 {
-                    ListViewItem item = new ListViewItem(comune.CodiceCatastale);
-                    item.SubItems.Add(comune.Nome);
-                    item.SubItems.Add(comune.Provincia);
-                    item.Tag = comune;
-                    this.listComuni.Items.Add(item);
+                    this.listComuni.Items.Clear();
+                    // Results are sorted by Nome here, so the order does not depend on how GetComuni
+                    // returns them.
+                    foreach (Eu.Dedalus.MilleCommons.Beans.Comune comune in (from c in this.m.GetComuni(this.txtComune.Text) orderby c.Nome select c).ToList<Eu.Dedalus.MilleCommons.Beans.Comune>())
+                    {
+                        ListViewItem item = new ListViewItem(comune.CodiceCatastale);
+                        item.SubItems.Add(comune.Nome);
+                        item.SubItems.Add(comune.Provincia);
+                        item.Tag = comune;
+                        this.listComuni.Items.Add(item);
+                    }
+                    // The first result is preselected and focused, so Enter in the list
+                    // (listView1_KeyDown) confirms it at once.
+                    this.listComuni.SelectedItems.Clear();
+                    if (this.listComuni.Items.Count > 0)
+                    {
+                        this.listComuni.Items[0].Selected = true;
+                        this.listComuni.Focus();
+                    }
                 }
-                // The first result is preselected and focused, so Enter in the list
-                // (listView1_KeyDown) confirms it at once.
-                this.listComuni.SelectedItems.Clear();
-                if (this.listComuni.Items.Count > 0)
+                finally
                 {
-                    this.listComuni.Items[0].Selected = true;
-                    this.listComuni.Focus();
+                    this.Cursor = Cursors.Default;
                 }
-                // Not in a finally block, so an exception from GetComuni leaves the wait cursor
-                // on.
-                this.Cursor = Cursors.Default;
             }
         }
 

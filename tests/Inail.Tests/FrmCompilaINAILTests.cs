@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Inail.Resources;
@@ -84,6 +85,7 @@ namespace Inail.Tests
                 Assert.Equal(new DateTime(1980, 1, 1), c.Lavoratore.Anagrafica.DataNascita);
                 Assert.Equal(FMType.M, c.Lavoratore.Anagrafica.Sesso);
                 Assert.Equal(Constants.ITALY, c.Lavoratore.Anagrafica.DatiComunali.Nazione);
+                Assert.Equal("ROMA", c.Lavoratore.Anagrafica.DatiComunali.NomeComune);
                 Assert.Equal(new[] { "VIA DEL CORSO", "10", "00184", "058091", "RM01" }, new[] { c.Lavoratore.ResidenzaLavoratore.Indirizzo, c.Lavoratore.ResidenzaLavoratore.Civico, c.Lavoratore.ResidenzaLavoratore.CAP, c.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT, c.Lavoratore.ResidenzaLavoratore.ASL });
                 Assert.Equal(new[] { "VIA DANTE", "20121", "015146", "MI01" }, new[] { c.Lavoratore.DomicilioLavoratore.Indirizzo, c.Lavoratore.DomicilioLavoratore.CAP, c.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT, c.Lavoratore.DomicilioLavoratore.ASL });
                 Assert.Equal("0612345678", c.Lavoratore.DomicilioLavoratore.RecapitoTelefonico.Telefono.Numero);
@@ -144,6 +146,77 @@ namespace Inail.Tests
         }
 
         [Fact]
+        public void Page1AsksForTheCapOfANewTownAndTakesAResidenceAbroad()
+        {
+            using (frmCompilaINAIL form = Open("1001"))
+            {
+                Page1 page1 = Ui.Field<Page1>(form, "page1");
+                Ui.Answering(() => Ui.Call(page1, "btnRicercaResComune_Click"), dialog =>
+                {
+                    Ui.Call(dialog, "textBox1_KeyDown");
+                    Ui.Field<TextBox>(dialog, "txtComune").Text = "milano";
+                    Ui.Call(dialog, "buttonSearch_Click");
+                    Ui.Call(dialog, "buttonOk_Click");
+                });
+                Assert.Equal(new[] { "Inserire il CAP di residenza del lavoratore" }, Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+
+                Ui.Field<RadioButton>(page1, "rbResPossessoNo").Checked = true;
+                Ui.Field<ComboBox>(page1, "cmbVigNazioneresid").SelectedValue = "Z110";
+                Ui.Field<TextBox>(page1, "tbResCitta").Text = "PARIGI";
+                Assert.Empty(Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click")));
+                Assert.True(Visible(form, "page2"));
+            }
+        }
+
+        [Fact]
+        public void TheEventAndAbandonmentTimesStopAt2359()
+        {
+            using (frmCompilaINAIL form = Open("1001"))
+            {
+                Page3 page3 = Ui.Field<Page3>(form, "page3");
+                TextBox ora = Ui.Field<TextBox>(page3, "textBoxOraEvento");
+                ora.Text = "24:00";
+                Assert.Equal(new[] { "Ora non valida: 00:00 - 23:59" }, Ui.Answering(() => Ui.Call(page3, "textBoxOraEvento_Validating", ora, new CancelEventArgs())));
+                TextBox abbandono = Ui.Field<TextBox>(page3, "textBoxOraAbbandono");
+                abbandono.Text = "2400";
+                Assert.Equal(new[] { "Ora non valida (00:00 - 23:59)" }, Ui.Answering(() => Ui.Call(page3, "textBoxOraAbbandono_Validating", abbandono, new CancelEventArgs())));
+            }
+        }
+
+        [Fact]
+        public void AnEventAbroadIsGeneratedAndCaricaLoadsItBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            try
+            {
+                using (frmCompilaINAIL form = Open("1001"))
+                {
+                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+                    FillPage2(form);
+                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+                    FillPage3(form);
+                    Page3 page3 = Ui.Field<Page3>(form, "page3");
+                    Ui.Field<RadioButton>(page3, "radioButtonEstero").Checked = true;
+                    Ui.Field<ComboBox>(page3, "comboBoxNazione").SelectedValue = "Z110";
+                    Ui.Field<TextBox>(page3, "textBoxEventoComune").Text = "PARIGI";
+                    Assert.Empty(Ui.Answering(() => Ui.Call(form, "btnBinDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
+                }
+                using (frmCompilaINAIL form = Open("1002"))
+                {
+                    Ui.Answering(() => Ui.Call(form, "btnCaricaDoc_Click"), dialog => Ui.ChooseFile(dialog, path));
+                    Page3 page3 = Ui.Field<Page3>(form, "page3");
+                    Assert.Equal("Z110", Certificato(form).Evento.DatiComunali.Nazione);
+                    Assert.Equal("Z110", Ui.Field<ComboBox>(page3, "comboBoxNazione").SelectedValue);
+                    Assert.Equal("PARIGI", Ui.Field<TextBox>(page3, "textBoxEventoComune").Text);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void ChoosingAProblemSetsTheDiagnosisAndTheLatestSubjectiveNote()
         {
             using (frmCompilaINAIL form = Open("1001"))
@@ -179,9 +252,12 @@ namespace Inail.Tests
                 }
                 using (frmCompilaINAIL form = Open("1002"))
                 {
+                    // The town box unchecked sets the fixed town, which the loaded town replaces.
+                    Ui.Field<CheckBox>(Ui.Field<Page2>(form, "page2"), "chkStrainiero").Checked = false;
                     Assert.Empty(Ui.Answering(() => Ui.Call(form, "btnCaricaDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
                     CertificatoMedicoType c = Certificato(form);
                     Assert.Equal("RSSMRA80A01H501U", c.Lavoratore.Anagrafica.CodiceFiscale);
+                    Assert.Equal("058091", c.DatiCertificato.CodiceIstat);
                     Assert.Equal("DISTORSIONE DEL COLLO", c.DatiCertificato.Diagnosi);
                     Assert.IsType<PrognosiNormale>(c.DatiCertificato.Prognosi);
                     Assert.Equal("CADUTA DA SCALA", c.Evento.CauseCircostanze);

@@ -21,9 +21,9 @@ namespace Inail.Tests
             return (T)form.GetType().GetField(name, Private).GetValue(form);
         }
 
-        public static void Call(object form, string handler)
+        public static void Call(object form, string handler, object sender = null, EventArgs e = null)
         {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, null });
+            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { sender, e });
         }
 
         /// <summary>
