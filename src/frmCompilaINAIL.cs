@@ -76,22 +76,23 @@ namespace Inail
                 Microsoft.Win32.RegistryKey pSubRegDCS = pBaseReg.OpenSubKey("SOFTWARE\\DCS", true);
                 if (pSubRegDCS == null)
                 {
-                    pSubRegManager.CreateSubKey("DCS");
+                    pSubRegManager.CreateSubKey("DCS").Close();
                     pSubRegDCS = pBaseReg.OpenSubKey("SOFTWARE\\DCS", true);
                 }
 
                 Object pObject = pSubRegDCS.GetValue("INAIL_PATH");
                 if (pObject == null)
                 {
-                    // The stored value is a folder, while this default names the file inside it. A
-                    // path read back from the registry is used as it stands.
+                    // The stored value is the folder; the XSD path names the file inside it.
                     xsdFilePath = @"C:\DCS\FSE_Datafile\Inail\Inail.xsd";
                     pSubRegDCS.SetValue("INAIL_PATH", @"C:\DCS\FSE_Datafile\Inail", RegistryValueKind.String);
                 }
                 else
                 {
-                    xsdFilePath = (string)pObject;
+                    xsdFilePath = System.IO.Path.Combine((string)pObject, "Inail.xsd");
                 }
+                pSubRegDCS.Close();
+                pSubRegManager.Close();
 
             }
             catch (Exception e)
@@ -199,9 +200,9 @@ namespace Inail
                 certificato.Lavoratore.Anagrafica.DataNascita = paziente.DataNascita;
 
                 bool paziente_NOT_estero = true;
-                // A fiscal code shorter than 13 characters, or with 'Z' at index 12, leaves the
-                // birth nation unset here.
-                if (!string.IsNullOrEmpty(paziente.CodiceFiscale) && paziente.CodiceFiscale.Length > 12 && paziente.CodiceFiscale[12] != 'Z')
+                // A fiscal code shorter than 12 characters, or with 'Z' at index 11 (a foreign
+                // birthplace), leaves the birth nation unset here.
+                if (!string.IsNullOrEmpty(paziente.CodiceFiscale) && paziente.CodiceFiscale.Length > 11 && paziente.CodiceFiscale[11] != 'Z')
                 {
                     certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = Constants.ITALY;
                 }
@@ -337,8 +338,8 @@ namespace Inail
                     && !string.IsNullOrEmpty(paziente.Domicilio.Comune.CodiceIstat)
                     && !string.IsNullOrEmpty(paziente.Domicilio.Via))
                 {
-                    if (paziente.Domicilio.Via != paziente.Residenza.Via ||
-                        paziente.Domicilio.Numero != paziente.Residenza.Numero)
+                    if (paziente.Domicilio.Via != paziente.Residenza?.Via ||
+                        paziente.Domicilio.Numero != paziente.Residenza?.Numero)
                     {
                         if (paziente.Domicilio.Comune?.Provincia == "EE")
                         {
@@ -449,7 +450,12 @@ namespace Inail
                 page3.SetCertificato(certificato);
                 page1.Visible = true;
                 page1.BringToFront();
+                page2.Visible = false;
+                page3.Visible = false;
+                cmdIndietro.Visible = false;
                 cmdAvanti.Visible = true;
+                btnBinDoc.Visible = false;
+                btnInfo.Visible = false;
             }
             catch (Exception e)
             {
@@ -614,7 +620,7 @@ namespace Inail
                             }
                         }
                     }
-                    catch (AccessViolationException accessError)
+                    catch (UnauthorizedAccessException accessError)
                     {
                         System.Windows.Forms.MessageBox.Show("Non si hanno i permessi per scrivere su questo percorso!\nRiprovare scegliendo un percorso diverso.", "Errore", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         logger.Error(this, accessError);

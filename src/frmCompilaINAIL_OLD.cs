@@ -66,7 +66,7 @@ namespace Inail
             	RegistryKey keysoftware = localMachine.OpenSubKey(@"Software\Millenium\Template_Inail", true);
             	if (keysoftware == null)
                 {
-            		keysoftwareMill.CreateSubKey("Template_Inail");
+            		keysoftwareMill.CreateSubKey("Template_Inail").Close();
             		keysoftware = localMachine.OpenSubKey(@"Software\Millenium\Template_Inail", true);
                 }
             	// When the value is absent, a default path is used and written back, so later runs
@@ -79,6 +79,8 @@ namespace Inail
                 }
             	else
             		_miniSignature = (string)value;
+            	keysoftware.Close();
+            	keysoftwareMill.Close();
             }
             catch(Exception ex)
             {
@@ -186,9 +188,10 @@ namespace Inail
                 bool isComuneVerificato = true;
 
                 // The patient's birth nation is set to "NAZIONE_ITALIA" only when the
-                // CodiceFiscale has at least 13 characters and the character at index 12 is not
-                // 'Z'. A shorter or empty code leaves Nazione untouched.
-                if (!string.IsNullOrEmpty(paziente.CodiceFiscale) && paziente.CodiceFiscale.Length > 12 && paziente.CodiceFiscale[12] != 'Z')
+                // CodiceFiscale has at least 12 characters and the character at index 11 (the
+                // first of the birthplace code) is not the foreign marker 'Z'. A shorter or empty
+                // code leaves Nazione untouched.
+                if (!string.IsNullOrEmpty(paziente.CodiceFiscale) && paziente.CodiceFiscale.Length > 11 && paziente.CodiceFiscale[11] != 'Z')
                     _certificato.Lavoratore.Anagrafica.DatiComunali.Nazione = "NAZIONE_ITALIA";
 
                 // A failure while resolving the birth comune is logged and does not stop the rest
@@ -367,7 +370,12 @@ namespace Inail
 
                 _pagina1.Visible = true;
                 _pagina1.BringToFront();
+                _pagina2.Visible = false;
+                _pagina3.Visible = false;
+                btnPrev.Visible = false;
                 btnNext.Visible = true;
+                btnSave.Visible = false;
+                btnMultiExport.Visible = false;
             }
             catch(Exception ex)
             {
@@ -435,8 +443,9 @@ namespace Inail
         }
 
         /// <summary>
-        /// Going back calls Save(false). The step is taken only when that returns true, and the
-        /// buttons are reset to match the page shown.
+        /// Going back from page 2 or 3 calls Save(false). The step is taken only when that returns
+        /// true, and the buttons are reset to match the page shown. Past page 3 it shows page 3
+        /// again, which was saved on the way forward.
         /// </summary>
         private void btnPrev_Click(object sender, EventArgs e)
         {
@@ -461,6 +470,14 @@ namespace Inail
                     _pagina2.BringToFront();
                     _pagina3.Visible = false;
                     btnPrev.Visible = true;
+                    btnNext.Visible = true;
+                    btnSave.Visible = false;
+                    btnMultiExport.Visible = false;
+                }
+                else if (!_pagina1.Visible)
+                {
+                    _pagina3.Visible = true;
+                    _pagina3.BringToFront();
                     btnNext.Visible = true;
                     btnSave.Visible = false;
                     btnMultiExport.Visible = false;
@@ -531,7 +548,7 @@ namespace Inail
                         else
                             Close();
                     }
-                    catch(AccessViolationException ex)
+                    catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                     {
                         MessageBox.Show("Percorso non disponibile", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         logger.Error(this, ex);
@@ -609,7 +626,7 @@ namespace Inail
 
                         // The PDF is produced with saveOnMw true. False shows the failure prompt,
                         // and any exception shows the error message and is logged.
-                        if (!StampaPdf(saveCertificato.FileName + ".pdf", true))
+                        if (!StampaPdf(saveCertificato.FileName, true))
                         {
                             if (MessageBox.Show("Stampa sul paziente non avvenuta correttamente, chiudere?", "Salva certificato controparte", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                                 Close();
@@ -629,7 +646,7 @@ namespace Inail
         
         /// <summary>
         /// This returns true only when a print document was built and stamped without throwing. A
-        /// null document or any exception returns false, with nothing logged here.
+        /// null document or any exception returns false, and the exception is logged.
         /// </summary>
         private bool StampaPdf(string pdfFile, bool saveOnMw)
         {
@@ -657,8 +674,9 @@ namespace Inail
                     retVal = false;
                 }
             }
-            catch
+            catch(Exception ex)
             {
+                logger.Error(this, ex);
                 retVal = false;
             }
             return retVal;
