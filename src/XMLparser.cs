@@ -52,7 +52,7 @@ namespace Inail
         public static string RemoveXmlInvalidChar(string xml)
         {
             StringBuilder buffer = new StringBuilder(xml.Length);
-            // A surrogate pair is checked as the one character above U+FFFF that it encodes.
+            // A surrogate pair is kept as the one character above U+FFFF that it encodes.
             for (int i = 0; i < xml.Length; i++)
             {
                 if (char.IsSurrogatePair(xml, i))

@@ -62,7 +62,7 @@ namespace Inail
         }
 
         /// <summary>
-        /// Removes every UTF-16 code unit that IsLegalXmlChar rejects. For example, a vertical tab
+        /// Removes every character that IsLegalXmlChar rejects. For example, a vertical tab
         /// (0x0B) or a NUL taken from a user field is dropped, while tab, line feed and carriage
         /// return are kept. The input must not be null, because xml.Length is read first.
         /// </summary>
@@ -73,13 +73,16 @@ namespace Inail
             StringBuilder sb = new StringBuilder(xml.Length);
             string stringValue = xml;
 
-            // Each char is a single UTF-16 code unit. Surrogate halves (0xD800–0xDFFF) fall
-            // outside every accepted range, so characters above U+FFFF are removed, not kept.
-            foreach (char character in stringValue)
+            // A surrogate pair is kept as the one character above U+FFFF that it encodes.
+            for (int i = 0; i < stringValue.Length; i++)
             {
-                if (IsLegalXmlChar(character))
+                if (char.IsSurrogatePair(stringValue, i))
                 {
-                    sb.Append(character);
+                    sb.Append(stringValue, i++, 2);
+                }
+                else if (IsLegalXmlChar(stringValue[i]))
+                {
+                    sb.Append(stringValue[i]);
                 }
             }
 

@@ -61,6 +61,16 @@ namespace Inail.Tests
             Ui.Field<TextBox>(page3, "textBoxRagioneSociale").Text = "ACME SRL";
         }
 
+        private static frmCompilaINAIL OpenOnAFilledPage3()
+        {
+            frmCompilaINAIL form = Open("1001");
+            Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+            FillPage2(form);
+            Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
+            FillPage3(form);
+            return form;
+        }
+
         [Fact]
         public void StartSignsInAndOpensTheFormForThePatient()
         {
@@ -189,12 +199,8 @@ namespace Inail.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             try
             {
-                using (frmCompilaINAIL form = Open("1001"))
+                using (frmCompilaINAIL form = OpenOnAFilledPage3())
                 {
-                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
-                    FillPage2(form);
-                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
-                    FillPage3(form);
                     Page3 page3 = Ui.Field<Page3>(form, "page3");
                     Ui.Field<RadioButton>(page3, "radioButtonEstero").Checked = true;
                     Ui.Field<ComboBox>(page3, "comboBoxNazione").SelectedValue = "Z110";
@@ -240,12 +246,8 @@ namespace Inail.Tests
             File.WriteAllText(notACertificate, "<Elenco/>");
             try
             {
-                using (frmCompilaINAIL form = Open("1001"))
+                using (frmCompilaINAIL form = OpenOnAFilledPage3())
                 {
-                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
-                    FillPage2(form);
-                    Ui.Answering(() => Ui.Call(form, "cmdAvanti_Click"));
-                    FillPage3(form);
                     // In the host's debug mode the saved file is validated against Resources/Inail.xsd.
                     Environment.SetEnvironmentVariable("MILLEWIN_DEBUG", "1");
                     Assert.Equal(new[] { "Il file prodotto è valido e conforme al tracciato di Inail." }, Ui.Answering(() => Ui.Call(form, "btnBinDoc_Click"), dialog => Ui.ChooseFile(dialog, path)));
