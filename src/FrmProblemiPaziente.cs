@@ -7,7 +7,6 @@ namespace Inail
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using w0yrAslHdpSOXGGQDN5;
 
     /// <summary>
     /// Dialog that lets the user check at most one of the patient's problems; after OK, the public
@@ -26,7 +25,7 @@ namespace Inail
 
         public frmProblemiPaziente(List<Problema> problemi)
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
             this.InitializeComponent();
             this.lista_problemi = problemi;
             foreach (Problema problema in problemi)
@@ -76,10 +75,10 @@ namespace Inail
             base.SuspendLayout();
             this.button1.Enabled = false;
             this.button1.Location = new Point(0x116, 235);
-            this.button1.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(1330294072 + 144457273) ^ 1474749637);
+            this.button1.Name = EncodedStrings.Get(unchecked(1330294072 + 144457273) ^ 1474749637);
             this.button1.Size = new Size(0x4b, 0x17);
             this.button1.TabIndex = 0;
-            this.button1.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1279027316 ^ 1883698211 ^ 1014666113);
+            this.button1.Text = EncodedStrings.Get(1279027316 ^ 1883698211 ^ 1014666113);
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
             this.listView1.CheckBoxes = true;
@@ -87,7 +86,7 @@ namespace Inail
             this.listView1.FullRowSelect = true;
             this.listView1.Location = new Point(1, -1);
             this.listView1.MultiSelect = false;
-            this.listView1.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1901121594 ^ 1901125590);
+            this.listView1.Name = EncodedStrings.Get(1901121594 ^ 1901125590);
             this.listView1.Size = new Size(0x166, 0xe8);
             this.listView1.TabIndex = 2;
             this.listView1.UseCompatibleStateImageBehavior = false;
@@ -95,9 +94,9 @@ namespace Inail
             this.listView1.ItemCheck += new ItemCheckEventHandler(this.listView1_ItemCheck);
             this.listView1.ItemChecked += new ItemCheckedEventHandler(this.listView1_ItemChecked);
             this.listView1.SelectedIndexChanged += new EventHandler(this.listView1_SelectedIndexChanged);
-            this.colIcd9.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-689962380 >> 4 ^ -43118529);
+            this.colIcd9.Text = EncodedStrings.Get(-689962380 >> 4 ^ -43118529);
             this.colIcd9.Width = 100;
-            this.colDescrizione.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(93262391 + 293159707) ^ 386418038);
+            this.colDescrizione.Text = EncodedStrings.Get(unchecked(93262391 + 293159707) ^ 386418038);
             this.colDescrizione.Width = 250;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
@@ -107,9 +106,9 @@ namespace Inail
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1357050440 ^ -1357046400);
+            base.Name = EncodedStrings.Get(-1357050440 ^ -1357046400);
             base.StartPosition = FormStartPosition.CenterParent;
-            this.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-607370831 ^ -607366701);
+            this.Text = EncodedStrings.Get(-607370831 ^ -607366701);
             base.ResumeLayout(false);
         }
 

@@ -7,7 +7,6 @@ namespace Inail
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Utility;
-    using w0yrAslHdpSOXGGQDN5;
 
     /// <summary>
     /// COM entry point for the host program: the setters take options and Start opens the
@@ -22,7 +21,7 @@ namespace Inail
 
         public InailCom()
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
         }
 
         ~InailCom()
@@ -63,7 +62,7 @@ namespace Inail
             ManagerProxy.InitMW();
             if (millewin.User == null)
             {
-                millewin.Connetti(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(93262391 + 293159707) ^ 386418538), string.Empty, MwUsername, MwPassword, null);
+                millewin.Connetti(EncodedStrings.Get(unchecked(93262391 + 293159707) ^ 386418538), string.Empty, MwUsername, MwPassword, null);
             }
             using (frmCompilaINAIL inail = new frmCompilaINAIL(millewin))
             {

@@ -8,7 +8,6 @@ using Millennium.Millewin.Contract;
 using System;
 using System.Collections.Generic;
 using Utility;
-using w0yrAslHdpSOXGGQDN5;
 
 namespace Inail
 {
@@ -28,7 +27,7 @@ namespace Inail
 
         public MillebridgeLogic(IMillewin m)
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
             this._mw = m;
             // Parameters come from the practice database connection string; every adapter below
             // shares them.
@@ -80,12 +79,12 @@ namespace Inail
         {
             // The supplier is stored as a per-user option, so each user keeps an independent
             // choice; the same key must be used in GetFornitoreInail.
-            this._mw.SetOpzione(TipoOpzione.Utente, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933621074), fornitore);
+            this._mw.SetOpzione(TipoOpzione.Utente, EncodedStrings.Get(1933616404 ^ 1933621074), fornitore);
         }
 
         public string GetFornitoreInail()
         {
-            return this._mw.GetOpzione(TipoOpzione.Utente, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~227839422 ^ -227844089));
+            return this._mw.GetOpzione(TipoOpzione.Utente, EncodedStrings.Get(~227839422 ^ -227844089));
         }
 
         public DBConnectionParams Pars
@@ -105,12 +104,12 @@ namespace Inail
         {
             // dataInizio.Value throws InvalidOperationException when dataInizio is null, so
             // callers must always pass a start date.
-            this._mw.InserisciCertificatoConAllegato(_patient_id, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2139060290 << 5 ^ -269542874), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319786023), string.Empty, nomeCertificato, dataInizio.Value, dataInizio, giorniPrognosi, string.Empty);
+            this._mw.InserisciCertificatoConAllegato(_patient_id, EncodedStrings.Get(2139060290 << 5 ^ -269542874), EncodedStrings.Get(1319781555 ^ 1319786023), string.Empty, nomeCertificato, dataInizio.Value, dataInizio, giorniPrognosi, string.Empty);
         }
 
         static MillebridgeLogic()
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
             // The logger is created once per type and shared by all instances; GetComuneFromIstat
             // depends on it.
             log = LogManager.GetLogger(typeof(MillebridgeLogic));

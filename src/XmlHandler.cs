@@ -34,7 +34,7 @@ namespace Inail
             // append a second root element, and XmlDocument allows only one document element, so
             // it throws.
             xmlDocument = new XmlDocument();
-            xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564879838), w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694990), null));
+            xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration(EncodedStrings.Get(-1564888834 ^ -1564879838), EncodedStrings.Get(1051718504 ^ 1051694990), null));
         }
 
         /// <summary>
@@ -45,9 +45,9 @@ namespace Inail
         public XmlDocument GetCertificatoMedicoXml(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
             // Creazione root element
-            System.Xml.XmlElement root = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(430860933 ^ 430840681));
+            System.Xml.XmlElement root = xmlDocument.CreateElement(EncodedStrings.Get(430860933 ^ 430840681));
             // The root gets a fixed attribute, and the single certificate element goes under it.
-            root.SetAttribute(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1117368654 ^ 1117373276), w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1990645869 ^ -1990644491));
+            root.SetAttribute(EncodedStrings.Get(1117368654 ^ 1117373276), EncodedStrings.Get(-1990645869 ^ -1990644491));
             // The whole certificate subtree is built before the root is attached to the document,
             // so the document never holds a half-built root.
             System.Xml.XmlElement cert = GetCertificatoMedico(CertificatoMedico);
@@ -114,7 +114,7 @@ namespace Inail
         /// </summary>
         private XmlElement GetCertificatoMedico(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement cert = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303576782));
+            System.Xml.XmlElement cert = xmlDocument.CreateElement(EncodedStrings.Get(1773563485 << 3 ^ 1303576782));
             cert.AppendChild(GetPartMedico(CertificatoMedico));
             cert.AppendChild(GetPartDatiCertificato(CertificatoMedico));
             cert.AppendChild(GetPartDatoreLavoro(CertificatoMedico));
@@ -130,13 +130,13 @@ namespace Inail
         {
             // Doctor data is written without null checks. CodiceFiscale, Cognome and Nome must all
             // be set, or ToUpper/Trim throw NullReferenceException.
-            System.Xml.XmlElement medico = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-437575379 ^ -437562525));
+            System.Xml.XmlElement medico = xmlDocument.CreateElement(EncodedStrings.Get(-437575379 ^ -437562525));
 
             // The fiscal code is upper-cased with the current culture before writing, so
             // lower-case input produces the same output as upper-case input.
-            medico.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578487936), CertificatoMedico.Medico.CodiceFiscale.ToUpper()));
-            medico.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358014476), CertificatoMedico.Medico.Cognome));
-            medico.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(207311873 ^ 207309049), CertificatoMedico.Medico.Nome));
+            medico.AppendChild(CreateXmlNode(EncodedStrings.Get(1578476254 ^ 1578487936), CertificatoMedico.Medico.CodiceFiscale.ToUpper()));
+            medico.AppendChild(CreateXmlNode(EncodedStrings.Get(-1358017868 ^ -1358014476), CertificatoMedico.Medico.Cognome));
+            medico.AppendChild(CreateXmlNode(EncodedStrings.Get(207311873 ^ 207309049), CertificatoMedico.Medico.Nome));
 
             return medico;
         }
@@ -151,34 +151,34 @@ namespace Inail
             /*
              * Inizializza gli elementi di base
              */
-            System.Xml.XmlElement datiCert = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(560339628 - -322377134) ^ 882721318));
+            System.Xml.XmlElement datiCert = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882721318));
 
             // The user certificate identifier is left out when the handler was created with this
             // specific resource identifier. For any other identifier it is required and must be
             // non-null.
-            if (ResourceId != w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1738434582 << 6 ^ -409328752))
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051689462), CertificatoMedico.DatiCertificato.IdentificativoCertificatoUtente));
+            if (ResourceId != EncodedStrings.Get(1738434582 << 6 ^ -409328752))
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(1051718504 ^ 1051689462), CertificatoMedico.DatiCertificato.IdentificativoCertificatoUtente));
 
             // CodiceIstat is required here. A null value throws inside CreateXmlNode.
-            datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004127283), CertificatoMedico.DatiCertificato.CodiceIstat));
+            datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(2004155603 ^ 2004127283), CertificatoMedico.DatiCertificato.CodiceIstat));
 
             // Dates are formatted with a fixed format string, so the output does not depend on the
             // machine culture.
             if (CertificatoMedico.DatiCertificato.DataVisita != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(649456360 >> 2 ^ 162334784), CertificatoMedico.DatiCertificato.DataVisita.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1345954859 ^ -1345967929))));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(649456360 >> 2 ^ 162334784), CertificatoMedico.DatiCertificato.DataVisita.Value.ToString(EncodedStrings.Get(-1345954859 ^ -1345967929))));
 
             // Enum values are written by their member name through ToString().
             if (CertificatoMedico.DatiCertificato.MalattiaInfettiva != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-214869386)) ^ 214881952), CertificatoMedico.DatiCertificato.MalattiaInfettiva.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-214869386)) ^ 214881952), CertificatoMedico.DatiCertificato.MalattiaInfettiva.Value.ToString()));
 
             if (CertificatoMedico.DatiCertificato.DataDecesso != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1001898173)) ^ 1001894893), CertificatoMedico.DatiCertificato.DataDecesso.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2037823589 ^ -2037828471))));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-1001898173)) ^ 1001894893), CertificatoMedico.DatiCertificato.DataDecesso.Value.ToString(EncodedStrings.Get(-2037823589 ^ -2037828471))));
 
             if (CertificatoMedico.DatiCertificato.AutopsiaGiudiziaria != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051095354 ^ 1051066960), CertificatoMedico.DatiCertificato.AutopsiaGiudiziaria.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(1051095354 ^ 1051066960), CertificatoMedico.DatiCertificato.AutopsiaGiudiziaria.Value.ToString()));
 
             if (CertificatoMedico.DatiCertificato.RiscontroDiagnostico != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303576956), CertificatoMedico.DatiCertificato.RiscontroDiagnostico.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(1773563485 << 3 ^ 1303576956), CertificatoMedico.DatiCertificato.RiscontroDiagnostico.Value.ToString()));
 
 
             // The description of the injury outcome is written only when the outcome is present
@@ -186,26 +186,26 @@ namespace Inail
             // value the description is left out even if it is filled in.
             if (CertificatoMedico.DatiCertificato.EsitoLesioni != null)
             {
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2139060290 << 5 ^ -269517952), CertificatoMedico.DatiCertificato.EsitoLesioni.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(2139060290 << 5 ^ -269517952), CertificatoMedico.DatiCertificato.EsitoLesioni.Value.ToString()));
                 // The comparison is with the numeric value, so reordering the enum members changes
                 // which outcome pulls in the description.
                 if ((int)CertificatoMedico.DatiCertificato.EsitoLesioni.Value == 0)
                 {
-                    datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(378780972 ^ 378785520), CertificatoMedico.DatiCertificato.DescrizioneEsitoLesioni));
+                    datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(378780972 ^ 378785520), CertificatoMedico.DatiCertificato.DescrizioneEsitoLesioni));
                 }
             }
 
             // The order of appends here sets the order of child elements in the output.
             if (CertificatoMedico.DatiCertificato.InabilitaPermanente != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(927181633 - -1253482674) ^ -2114306051), CertificatoMedico.DatiCertificato.InabilitaPermanente.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(927181633 - -1253482674) ^ -2114306051), CertificatoMedico.DatiCertificato.InabilitaPermanente.Value.ToString()));
 
             if (CertificatoMedico.DatiCertificato.TipoCertificato != null)
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-373317712 - -509743714) ^ 136431146), CertificatoMedico.DatiCertificato.TipoCertificato.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-373317712 - -509743714) ^ 136431146), CertificatoMedico.DatiCertificato.TipoCertificato.Value.ToString()));
 
             // EsameObiettivo and Diagnosi are always written, so both must be non-null.
-            datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004125833), CertificatoMedico.DatiCertificato.EsameObiettivo));
+            datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(2004155603 ^ 2004125833), CertificatoMedico.DatiCertificato.EsameObiettivo));
 
-            datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2063419502 ^ -2063432194), CertificatoMedico.DatiCertificato.Diagnosi));
+            datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-2063419502 ^ -2063432194), CertificatoMedico.DatiCertificato.Diagnosi));
 
 
             // Tratta Prognosi
@@ -215,14 +215,14 @@ namespace Inail
                 // written only when set. If both are missing, the wrapper is written empty.
                 if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(Inail.Resources.PrognosiNormale))
                 {
-                    System.Xml.XmlElement prognosiNormaleEl = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1511246074 ^ -1511242884));
+                    System.Xml.XmlElement prognosiNormaleEl = xmlDocument.CreateElement(EncodedStrings.Get(-1511246074 ^ -1511242884));
                     Inail.Resources.PrognosiNormale prognosi = (Inail.Resources.PrognosiNormale)CertificatoMedico.DatiCertificato.Prognosi;
 
                     if (prognosi.DataInizioPrognosi != null)
-                        prognosiNormaleEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1401119868 >> 1 ^ -700565154), prognosi.DataInizioPrognosi.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1483407124 ^ -1483377666))));
+                        prognosiNormaleEl.AppendChild(CreateXmlNode(EncodedStrings.Get(-1401119868 >> 1 ^ -700565154), prognosi.DataInizioPrognosi.Value.ToString(EncodedStrings.Get(-1483407124 ^ -1483377666))));
 
                     if (prognosi.DataFinePrognosi != null)
-                        prognosiNormaleEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(1951941320 + -1445529219) ^ 506415233), prognosi.DataFinePrognosi.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1647562071 ^ 1827790482 ^ -247619799))));
+                        prognosiNormaleEl.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(1951941320 + -1445529219) ^ 506415233), prognosi.DataFinePrognosi.Value.ToString(EncodedStrings.Get(-1647562071 ^ 1827790482 ^ -247619799))));
 
                     datiCert.AppendChild(prognosiNormaleEl);
                 }
@@ -230,12 +230,12 @@ namespace Inail
                 {
                     // A reserved prognosis always writes its flag, so PrognosiR must have a value
                     // or .Value throws InvalidOperationException. The start date is optional.
-                    System.Xml.XmlElement prognosiRiservataEl = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1401119868 >> 1 ^ -700565206));
+                    System.Xml.XmlElement prognosiRiservataEl = xmlDocument.CreateElement(EncodedStrings.Get(-1401119868 >> 1 ^ -700565206));
                     Inail.Resources.PrognosiRiservata prognosi = (Inail.Resources.PrognosiRiservata)CertificatoMedico.DatiCertificato.Prognosi;
 
-                    prognosiRiservataEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587189817), prognosi.PrognosiR.Value.ToString()));
+                    prognosiRiservataEl.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(587184951)) ^ -587189817), prognosi.PrognosiR.Value.ToString()));
                     if (prognosi.DataInizioPrognosi != null)
-                        prognosiRiservataEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(107364292 >> 2 ^ 26868589), prognosi.DataInizioPrognosi.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124988195))));
+                        prognosiRiservataEl.AppendChild(CreateXmlNode(EncodedStrings.Get(107364292 >> 2 ^ 26868589), prognosi.DataInizioPrognosi.Value.ToString(EncodedStrings.Get(499998916 >> 2 ^ 124988195))));
 
                     datiCert.AppendChild(prognosiRiservataEl);
                 }
@@ -243,26 +243,26 @@ namespace Inail
                 {
                     // A missing prognosis is written as one element holding a fixed marker value.
                     // The reader detects this same marker to rebuild an AssenzaPrognosi.
-                    datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-346794250 - -1777770169) ^ 1430945931), w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861403011)));
+                    datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-346794250 - -1777770169) ^ 1430945931), EncodedStrings.Get(-832593070 ^ 49780577 ^ -861403011)));
                 }
             }
 
             // Optional free-text fields are skipped when null or empty, so no empty element is
             // written for them.
             if (!string.IsNullOrEmpty(CertificatoMedico.DatiCertificato.Prescrizioni))
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-763599160 ^ -763601786), CertificatoMedico.DatiCertificato.Prescrizioni));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-763599160 ^ -763601786), CertificatoMedico.DatiCertificato.Prescrizioni));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatiCertificato.OsservazioniMedico))
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1913513898 >> 1 ^ -956728979), CertificatoMedico.DatiCertificato.OsservazioniMedico));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-1913513898 >> 1 ^ -956728979), CertificatoMedico.DatiCertificato.OsservazioniMedico));
 
             // This follows the same rule as the injury outcome: the description is added only when
             // the value's underlying integer is 0.
             if (CertificatoMedico.DatiCertificato.InvaliditaRiconosciute != null)
             {
-                datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-1848637955 ^ 1848610668), CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value.ToString()));
+                datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(~-1848637955 ^ 1848610668), CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value.ToString()));
                 if ((int)CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value == 0)
                 {
-                    datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2037823589 ^ -2037829115), CertificatoMedico.DatiCertificato.DescrizioneInvaliditaRiconosciute));
+                    datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-2037823589 ^ -2037829115), CertificatoMedico.DatiCertificato.DescrizioneInvaliditaRiconosciute));
                 }
             }
 
@@ -271,11 +271,11 @@ namespace Inail
             {
                 if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(Inail.Resources.Ricoverato))
                 {
-                    datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~227839422 ^ -227866715), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
+                    datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(~227839422 ^ -227866715), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
                 }
                 else if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(Inail.Resources.StrutturaRicovero))
                 {
-                    datiCert.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1016987997 >> 2 ^ -254277036), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
+                    datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-1016987997 >> 2 ^ -254277036), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
                 }
             }
 
@@ -290,17 +290,17 @@ namespace Inail
         {
             // DatoreLavoro itself and its Domicilio must not be null, because their members are
             // read without checks.
-            System.Xml.XmlElement datoreLavoro = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2083670159 ^ 2083667629));
+            System.Xml.XmlElement datoreLavoro = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667629));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.RagioneSociale))
-                datoreLavoro.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004126445), CertificatoMedico.DatoreLavoro.RagioneSociale));
+                datoreLavoro.AppendChild(CreateXmlNode(EncodedStrings.Get(2004155603 ^ 2004126445), CertificatoMedico.DatoreLavoro.RagioneSociale));
 
             XmlElement domicilio = GetPartDatoreLavoroDomicilio(CertificatoMedico);
             if (domicilio != null)
                 datoreLavoro.AppendChild(domicilio);
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.MansioneAttuale))
-                datoreLavoro.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1117368654 ^ 1117374224), CertificatoMedico.DatoreLavoro.MansioneAttuale));
+                datoreLavoro.AppendChild(CreateXmlNode(EncodedStrings.Get(1117368654 ^ 1117374224), CertificatoMedico.DatoreLavoro.MansioneAttuale));
 
             return datoreLavoro;
         }
@@ -311,22 +311,22 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartDatoreLavoroDomicilio(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilio = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~227839422 ^ -227867455));
+            System.Xml.XmlElement domicilio = xmlDocument.CreateElement(EncodedStrings.Get(~227839422 ^ -227867455));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.Indirizzo))
-                domicilio.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-445018740)) ^ 445010122), CertificatoMedico.DatoreLavoro.Domicilio.Indirizzo));
+                domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-445018740)) ^ 445010122), CertificatoMedico.DatoreLavoro.Domicilio.Indirizzo));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.Cap))
-                domicilio.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1584985832 << 4 ^ 410052374), CertificatoMedico.DatoreLavoro.Domicilio.Cap));
+                domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(-1584985832 << 4 ^ 410052374), CertificatoMedico.DatoreLavoro.Domicilio.Cap));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.CodiceISTAT))
-                domicilio.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279493840), CertificatoMedico.DatoreLavoro.Domicilio.CodiceISTAT));
+                domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(279498288)) ^ -279493840), CertificatoMedico.DatoreLavoro.Domicilio.CodiceISTAT));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.Civico))
-                domicilio.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-689962380 >> 4 ^ -43092345), CertificatoMedico.DatoreLavoro.Domicilio.Civico));
+                domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(-689962380 >> 4 ^ -43092345), CertificatoMedico.DatoreLavoro.Domicilio.Civico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.ASL))
-                domicilio.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-587642196 ^ 587633793), CertificatoMedico.DatoreLavoro.Domicilio.ASL));
+                domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(~-587642196 ^ 587633793), CertificatoMedico.DatoreLavoro.Domicilio.ASL));
 
             // HasChildNodes is true as soon as any one optional field was appended.
             if (domicilio.HasChildNodes)
@@ -342,7 +342,7 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement lavoratore = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319788113));
+            System.Xml.XmlElement lavoratore = xmlDocument.CreateElement(EncodedStrings.Get(1319781555 ^ 1319788113));
 
             lavoratore.AppendChild(GetPartLavoratoreAnagrafica(CertificatoMedico));
             lavoratore.AppendChild(GetPartLavoratoreResidenzaLavoratore(CertificatoMedico));
@@ -358,29 +358,29 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreAnagrafica(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement anagrafica = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(560339628 - -322377134) ^ 882722538));
+            System.Xml.XmlElement anagrafica = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882722538));
 
-            anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(184891842 ^ 184896412), CertificatoMedico.Lavoratore.Anagrafica.CodiceFiscale));
-            anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 260003150), CertificatoMedico.Lavoratore.Anagrafica.Cognome));
-            anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1268206853 - -357193077) ^ -911010680), CertificatoMedico.Lavoratore.Anagrafica.Nome));
+            anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(184891842 ^ 184896412), CertificatoMedico.Lavoratore.Anagrafica.CodiceFiscale));
+            anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(259999758 ^ 260003150), CertificatoMedico.Lavoratore.Anagrafica.Cognome));
+            anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-1268206853 - -357193077) ^ -911010680), CertificatoMedico.Lavoratore.Anagrafica.Nome));
 
             if (CertificatoMedico.Lavoratore.Anagrafica.Sesso != null)
-                anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1016987997 >> 2 ^ -254254098), CertificatoMedico.Lavoratore.Anagrafica.Sesso.Value.ToString()));
+                anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(-1016987997 >> 2 ^ -254254098), CertificatoMedico.Lavoratore.Anagrafica.Sesso.Value.ToString()));
 
             if (CertificatoMedico.Lavoratore.Anagrafica.DataNascita != null)
-                anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2139060290 << 5 ^ -269517176), CertificatoMedico.Lavoratore.Anagrafica.DataNascita.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057631602))));
+                anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(2139060290 << 5 ^ -269517176), CertificatoMedico.Lavoratore.Anagrafica.DataNascita.Value.ToString(EncodedStrings.Get(-1057644132 ^ -1057631602))));
 
-            anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2139060290 << 5 ^ -269535458), CertificatoMedico.Lavoratore.Anagrafica.Cittadinanza));
+            anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(2139060290 << 5 ^ -269535458), CertificatoMedico.Lavoratore.Anagrafica.Cittadinanza));
 
             // The municipal-data block of the personal data is always written, and it carries
             // Nazione as a required field.
             anagrafica.AppendChild(GetPartLavoratoreAnagraficaDatiComunali(CertificatoMedico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.Anagrafica.Email))
-                anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564870026), CertificatoMedico.Lavoratore.Anagrafica.Email));
+                anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(-1564888834 ^ -1564870026), CertificatoMedico.Lavoratore.Anagrafica.Email));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.Anagrafica.PEC))
-                anagrafica.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-791737798 ^ -791708456), CertificatoMedico.Lavoratore.Anagrafica.PEC));
+                anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(-791737798 ^ -791708456), CertificatoMedico.Lavoratore.Anagrafica.PEC));
 
             return anagrafica;
         }
@@ -391,15 +391,15 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreAnagraficaDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2083670159 ^ 2083667555));
+            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667555));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT));
 
-            datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933622956), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.Nazione));
+            datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(1933616404 ^ 1933622956), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.Nazione));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.ComuneEstero))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1372446475 << 3 ^ -1905356976), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.ComuneEstero));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(1372446475 << 3 ^ -1905356976), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.ComuneEstero));
 
             return datiComunali;
         }
@@ -410,19 +410,19 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreResidenzaLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement residenzaLavoratore = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(93262391 + 293159707) ^ 386409078));
+            System.Xml.XmlElement residenzaLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(93262391 + 293159707) ^ 386409078));
 
-            residenzaLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-726926219 ^ -1969419417 ^ 1580651948), CertificatoMedico.Lavoratore.ResidenzaLavoratore.Indirizzo));
-            residenzaLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2007577491 ^ -2007581957), CertificatoMedico.Lavoratore.ResidenzaLavoratore.CAP));
+            residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-726926219 ^ -1969419417 ^ 1580651948), CertificatoMedico.Lavoratore.ResidenzaLavoratore.Indirizzo));
+            residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-2007577491 ^ -2007581957), CertificatoMedico.Lavoratore.ResidenzaLavoratore.CAP));
 
             // Municipal data sits between the postcode and the house number, so the children keep
             // that fixed order.
             residenzaLavoratore.AppendChild(GetPartLavoratoreResidenzaLavoratoreDatiComunali(CertificatoMedico));
 
-            residenzaLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2113433273 + -393885680) ^ 1719550057), CertificatoMedico.Lavoratore.ResidenzaLavoratore.Civico));
+            residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(2113433273 + -393885680) ^ 1719550057), CertificatoMedico.Lavoratore.ResidenzaLavoratore.Civico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.ResidenzaLavoratore.ASL))
-                residenzaLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1647562071 ^ 1827790482 ^ -247607831), CertificatoMedico.Lavoratore.ResidenzaLavoratore.ASL));
+                residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-1647562071 ^ 1827790482 ^ -247607831), CertificatoMedico.Lavoratore.ResidenzaLavoratore.ASL));
 
             return residenzaLavoratore;
         }
@@ -434,22 +434,22 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreDomicilioLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilioLavoratore = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43057685));
+            System.Xml.XmlElement domicilioLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-43087195 ^ -43057685));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.Indirizzo))
-                domicilioLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(901272117 ^ -1227550569 ^ -2089983972), CertificatoMedico.Lavoratore.DomicilioLavoratore.Indirizzo));
+                domicilioLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089983972), CertificatoMedico.Lavoratore.DomicilioLavoratore.Indirizzo));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.CAP))
-                domicilioLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124989095), CertificatoMedico.Lavoratore.DomicilioLavoratore.CAP));
+                domicilioLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(499998916 >> 2 ^ 124989095), CertificatoMedico.Lavoratore.DomicilioLavoratore.CAP));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione))
                 domicilioLavoratore.AppendChild(GetPartLavoratoreDomicilioLavoratoreDatiComunali(CertificatoMedico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.Civico))
-                domicilioLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-726926219 ^ -1969419417 ^ 1580630450), CertificatoMedico.Lavoratore.DomicilioLavoratore.Civico));
+                domicilioLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-726926219 ^ -1969419417 ^ 1580630450), CertificatoMedico.Lavoratore.DomicilioLavoratore.Civico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.ASL))
-                domicilioLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1401119868 >> 1 ^ -700552176), CertificatoMedico.Lavoratore.DomicilioLavoratore.ASL));
+                domicilioLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-1401119868 >> 1 ^ -700552176), CertificatoMedico.Lavoratore.DomicilioLavoratore.ASL));
 
             // The phone block is written only when a contact object exists. It can still come out
             // empty if neither number is filled in.
@@ -465,25 +465,25 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreDomicilioCureLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilioCureLavoratore = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1584985832 << 4 ^ 410052344));
+            System.Xml.XmlElement domicilioCureLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-1584985832 << 4 ^ 410052344));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Indirizzo))
-                domicilioCureLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(1951941320 + -1445529219) ^ 506404603), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Indirizzo));
+                domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(1951941320 + -1445529219) ^ 506404603), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Indirizzo));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.CAP))
-                domicilioCureLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1345954859 ^ -1345966781), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.CAP));
+                domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-1345954859 ^ -1345966781), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.CAP));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.Nazione))
                 domicilioCureLavoratore.AppendChild(GetPartLavoratoreDomicilioCureLavoratoreDatiComunali(CertificatoMedico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Civico))
-                domicilioCureLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20375602), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Civico));
+                domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20375602), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Civico));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.ASL))
-                domicilioCureLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588800151), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.ASL));
+                domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(588792133 ^ 588800151), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.ASL));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Presso))
-                domicilioCureLavoratore.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1346260201 ^ 1346248101), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Presso));
+                domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(1346260201 ^ 1346248101), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Presso));
 
             return domicilioCureLavoratore;
         }
@@ -494,7 +494,7 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreDomicilioLavoratoreRecapitoTelefonico(Inail.Resources.RecapitiTelefoniciType recapitiTelefonici)
         {
-            System.Xml.XmlElement recapitiTelefoniciEl = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(69540715 ^ 69561537));
+            System.Xml.XmlElement recapitiTelefoniciEl = xmlDocument.CreateElement(EncodedStrings.Get(69540715 ^ 69561537));
 
             XmlElement telefonoEl = getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoTelefono(recapitiTelefonici);
             if (telefonoEl != null)
@@ -517,9 +517,9 @@ namespace Inail
             if (string.IsNullOrEmpty(recapitiTelefonici.Telefono.Numero))
                 return null;
 
-            System.Xml.XmlElement telefonoEl = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(312421320 ^ 312412762));
-            telefonoEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18925485), recapitiTelefonici.Telefono.PrefissoInternazionale));
-            telefonoEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051691882), recapitiTelefonici.Telefono.Numero));
+            System.Xml.XmlElement telefonoEl = xmlDocument.CreateElement(EncodedStrings.Get(312421320 ^ 312412762));
+            telefonoEl.AppendChild(CreateXmlNode(EncodedStrings.Get(-1210851219 >> 6 ^ -18925485), recapitiTelefonici.Telefono.PrefissoInternazionale));
+            telefonoEl.AppendChild(CreateXmlNode(EncodedStrings.Get(1051718504 ^ 1051691882), recapitiTelefonici.Telefono.Numero));
 
             return telefonoEl;
         }
@@ -534,9 +534,9 @@ namespace Inail
             if (string.IsNullOrEmpty(recapitiTelefonici.Cellulare.Numero))
                 return null;
 
-            System.Xml.XmlElement cellulareEl = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(207311873 ^ 207320343));
-            cellulareEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1974503039)) ^ 1974530477), recapitiTelefonici.Cellulare.PrefissoInternazionale));
-            cellulareEl.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790516434), recapitiTelefonici.Cellulare.Numero));
+            System.Xml.XmlElement cellulareEl = xmlDocument.CreateElement(EncodedStrings.Get(207311873 ^ 207320343));
+            cellulareEl.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-1974503039)) ^ 1974530477), recapitiTelefonici.Cellulare.PrefissoInternazionale));
+            cellulareEl.AppendChild(CreateXmlNode(EncodedStrings.Get(790506192 ^ 790516434), recapitiTelefonici.Cellulare.Numero));
 
             return cellulareEl;
         }
@@ -547,45 +547,45 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartLavoratoreResidenzaLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-214869386)) ^ 214881126));
+            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(-(-214869386)) ^ 214881126));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279493840), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(279498288)) ^ -279493840), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT));
 
-            datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588798717), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione));
+            datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(588792133 ^ 588798717), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.ComuneEstero))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-435017021 ^ -435003957), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.ComuneEstero));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-435017021 ^ -435003957), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.ComuneEstero));
 
             return datiComunali;
         }
 
         private XmlElement GetPartLavoratoreDomicilioLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790518844));
+            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(790506192 ^ 790518844));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT));
 
-            datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(326436795 ^ 326441987), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione));
+            datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(326436795 ^ 326441987), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.ComuneEstero))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1117368654 ^ 1117374022), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.ComuneEstero));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(1117368654 ^ 1117374022), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.ComuneEstero));
 
             return datiComunali;
         }
 
         private XmlElement GetPartLavoratoreDomicilioCureLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18925203));
+            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(-1210851219 >> 6 ^ -18925203));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-904910819 - 1754836113) ^ 1635191148), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-904910819 - 1754836113) ^ 1635191148), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT));
 
-            datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2015818623 + 17618844) ^ 2033438883), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.Nazione));
+            datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(2015818623 + 17618844) ^ 2033438883), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.Nazione));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.ComuneEstero))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1584985832 << 4 ^ 410052232), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.ComuneEstero));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-1584985832 << 4 ^ 410052232), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.ComuneEstero));
 
             return datiComunali;
         }
@@ -597,44 +597,44 @@ namespace Inail
         /// </summary>
         private XmlElement GetPartEvento(Inail.Resources.CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement evento = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004142831));
+            System.Xml.XmlElement evento = xmlDocument.CreateElement(EncodedStrings.Get(2004155603 ^ 2004142831));
 
             if (CertificatoMedico.Evento.DataEvento != null)
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-435017021 ^ -435006767), CertificatoMedico.Evento.DataEvento.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(840470662 ^ 840491924))));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(-435017021 ^ -435006767), CertificatoMedico.Evento.DataEvento.Value.ToString(EncodedStrings.Get(840470662 ^ 840491924))));
 
             // Times are formatted with their own fixed format string. Only the time-of-day part of
             // OraEvento is meant to be written.
             if (CertificatoMedico.Evento.OraEvento != null)
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349413133), CertificatoMedico.Evento.OraEvento.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823558273))));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(-349431591 ^ -349413133), CertificatoMedico.Evento.OraEvento.Value.ToString(EncodedStrings.Get(-1823552193 ^ -1823558273))));
 
-            evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1738434582 << 6 ^ -409305644), CertificatoMedico.Evento.LuogoEvento));
+            evento.AppendChild(CreateXmlNode(EncodedStrings.Get(1738434582 << 6 ^ -409305644), CertificatoMedico.Evento.LuogoEvento));
 
             // Unlike the worker addresses, this municipal-data block is built inline and appended
             // even when only Nazione is present.
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933628408));
+            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(1933616404 ^ 1933628408));
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.DatiComunali.CodiceISTAT))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1831667770 + -192174403) ^ -2023822237), CertificatoMedico.Evento.DatiComunali.CodiceISTAT));
-            datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1831667770 + -192174403) ^ -2023848645), CertificatoMedico.Evento.DatiComunali.Nazione));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023822237), CertificatoMedico.Evento.DatiComunali.CodiceISTAT));
+            datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023848645), CertificatoMedico.Evento.DatiComunali.Nazione));
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.DatiComunali.ComuneEstero))
-                datiComunali.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(840470662 ^ 840492942), CertificatoMedico.Evento.DatiComunali.ComuneEstero));
+                datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(840470662 ^ 840492942), CertificatoMedico.Evento.DatiComunali.ComuneEstero));
             evento.AppendChild(datiComunali);
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.Indirizzo))
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1766309268 ^ 1766301482), CertificatoMedico.Evento.Indirizzo));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(1766309268 ^ 1766301482), CertificatoMedico.Evento.Indirizzo));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.Civico))
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1017645307 >> 4 ^ -63632944), CertificatoMedico.Evento.Civico));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(-1017645307 >> 4 ^ -63632944), CertificatoMedico.Evento.Civico));
 
             if (CertificatoMedico.Evento.DataAbbandonoLavoro != null)
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319779549), CertificatoMedico.Evento.DataAbbandonoLavoro.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2104414986 ^ 2104401944))));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(1319781555 ^ 1319779549), CertificatoMedico.Evento.DataAbbandonoLavoro.Value.ToString(EncodedStrings.Get(2104414986 ^ 2104401944))));
 
             if (CertificatoMedico.Evento.OraAbbandonoLavoro != null)
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2063419502 ^ -2063413494), CertificatoMedico.Evento.OraAbbandonoLavoro.Value.ToString(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(974366527 - -1370826352) ^ -1949780497))));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(-2063419502 ^ -2063413494), CertificatoMedico.Evento.OraAbbandonoLavoro.Value.ToString(EncodedStrings.Get(unchecked(974366527 - -1370826352) ^ -1949780497))));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.CauseCircostanze))
-                evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422365229), CertificatoMedico.Evento.CauseCircostanze));
+                evento.AppendChild(CreateXmlNode(EncodedStrings.Get(1689437110 >> 2 ^ 422365229), CertificatoMedico.Evento.CauseCircostanze));
 
-            evento.AppendChild(CreateXmlNode(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(482670205 - -953662923) ^ 1436339372), CertificatoMedico.Evento.Accertamenti));
+            evento.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(482670205 - -953662923) ^ 1436339372), CertificatoMedico.Evento.Accertamenti));
 
             return evento;
         }
@@ -682,7 +682,7 @@ namespace Inail
 
             // Each matching node becomes one certificate. Every query below is relative to that
             // node, so fields never leak between certificates.
-            XmlNodeList cert = doc.SelectNodes(w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(927181633 - -1253482674) ^ -2114309389));
+            XmlNodeList cert = doc.SelectNodes(EncodedStrings.Get(unchecked(927181633 - -1253482674) ^ -2114309389));
 
             foreach (XmlNode nodeCert in cert)
             {
@@ -692,9 +692,9 @@ namespace Inail
 
                 #region PARTE MEDICO
 
-                certificatoMedicoType.Medico.CodiceFiscale = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1105937636 ^ -1105935797), NS);
-                certificatoMedicoType.Medico.Cognome = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2104414986 ^ 2104404598), NS);
-                certificatoMedicoType.Medico.Nome = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1357050440 ^ -1357024220), NS);
+                certificatoMedicoType.Medico.CodiceFiscale = GetNodeValue(nodeCert, EncodedStrings.Get(~1105937636 ^ -1105935797), NS);
+                certificatoMedicoType.Medico.Cognome = GetNodeValue(nodeCert, EncodedStrings.Get(2104414986 ^ 2104404598), NS);
+                certificatoMedicoType.Medico.Nome = GetNodeValue(nodeCert, EncodedStrings.Get(-1357050440 ^ -1357024220), NS);
 
                 #endregion
 
@@ -702,22 +702,22 @@ namespace Inail
 
                 // GetNodeValue returns null when the node is absent and an empty string when it
                 // exists with no text. The optional writers treat both the same way.
-                certificatoMedicoType.DatiCertificato.IdentificativoCertificatoUtente = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(207311873 ^ 207302071), NS);
-                certificatoMedicoType.DatiCertificato.CodiceIstat = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-445018740)) ^ 444991596), NS);
-                certificatoMedicoType.DatiCertificato.DataVisita = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2104414986 ^ 2104404312), NS));
-                certificatoMedicoType.DatiCertificato.MalattiaInfettiva = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1974503039)) ^ 1974533365), NS));
-                certificatoMedicoType.DatiCertificato.DataDecesso = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303578680), NS));
-                certificatoMedicoType.DatiCertificato.AutopsiaGiudiziaria = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-2069375963 - -1935138376) ^ -134231705), NS));
-                certificatoMedicoType.DatiCertificato.RiscontroDiagnostico = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(69540715 ^ 69558335), NS));
-                certificatoMedicoType.DatiCertificato.EsitoLesioni = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1401119868 >> 1 ^ -700567148), NS));
-                certificatoMedicoType.DatiCertificato.DescrizioneEsitoLesioni = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303580282), NS);
-                certificatoMedicoType.DatiCertificato.TipoCertificato = ConvertToPCDType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(367050433 + -565763281) ^ -198731184), NS));
-                certificatoMedicoType.DatiCertificato.EsameObiettivo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(901272117 ^ -1227550569 ^ -2089993920), NS);
-                certificatoMedicoType.DatiCertificato.Diagnosi = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2113433273 + -393885680) ^ 1719552747), NS);
+                certificatoMedicoType.DatiCertificato.IdentificativoCertificatoUtente = GetNodeValue(nodeCert, EncodedStrings.Get(207311873 ^ 207302071), NS);
+                certificatoMedicoType.DatiCertificato.CodiceIstat = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-445018740)) ^ 444991596), NS);
+                certificatoMedicoType.DatiCertificato.DataVisita = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(2104414986 ^ 2104404312), NS));
+                certificatoMedicoType.DatiCertificato.MalattiaInfettiva = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-1974503039)) ^ 1974533365), NS));
+                certificatoMedicoType.DatiCertificato.DataDecesso = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(1773563485 << 3 ^ 1303578680), NS));
+                certificatoMedicoType.DatiCertificato.AutopsiaGiudiziaria = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-2069375963 - -1935138376) ^ -134231705), NS));
+                certificatoMedicoType.DatiCertificato.RiscontroDiagnostico = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(69540715 ^ 69558335), NS));
+                certificatoMedicoType.DatiCertificato.EsitoLesioni = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(-1401119868 >> 1 ^ -700567148), NS));
+                certificatoMedicoType.DatiCertificato.DescrizioneEsitoLesioni = GetNodeValue(nodeCert, EncodedStrings.Get(1773563485 << 3 ^ 1303580282), NS);
+                certificatoMedicoType.DatiCertificato.TipoCertificato = ConvertToPCDType(GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(367050433 + -565763281) ^ -198731184), NS));
+                certificatoMedicoType.DatiCertificato.EsameObiettivo = GetNodeValue(nodeCert, EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089993920), NS);
+                certificatoMedicoType.DatiCertificato.Diagnosi = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(2113433273 + -393885680) ^ 1719552747), NS);
                 // The prognosis kind is inferred from which elements exist. Both normal-prognosis
                 // dates together mean a normal prognosis.
-                System.Nullable<DateTime> DatiCertificatoPrognosiInizio = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(419771895 ^ 655536711 ^ 1041759060), NS));
-                System.Nullable<DateTime> DatiCertificatoPrognosiFine = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1194187646 >> 2 ^ -298519444), NS));
+                System.Nullable<DateTime> DatiCertificatoPrognosiInizio = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(419771895 ^ 655536711 ^ 1041759060), NS));
+                System.Nullable<DateTime> DatiCertificatoPrognosiFine = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(-1194187646 >> 2 ^ -298519444), NS));
 
                 // A normal prognosis with only one of its two dates does not pass this test. The
                 // code then goes on to look for a reserved prognosis, and may end with no
@@ -733,37 +733,37 @@ namespace Inail
                 {
                     // The variable is reused to hold the start date of the reserved prognosis,
                     // which lives at a different path.
-                    DatiCertificatoPrognosiInizio = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1611022285 ^ -1611022973), NS));
+                    DatiCertificatoPrognosiInizio = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(-1611022285 ^ -1611022973), NS));
                     // A reserved prognosis needs its start date. Its flag stays null when the flag
                     // element is missing or has an unknown value.
                     if (DatiCertificatoPrognosiInizio != null)
                     {
                         Inail.Resources.PrognosiRiservata prognosi = new Inail.Resources.PrognosiRiservata();
-                        prognosi.PrognosiR = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(440695248 ^ 440666060), NS));
+                        prognosi.PrognosiR = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(440695248 ^ 440666060), NS));
                         prognosi.DataInizioPrognosi = DatiCertificatoPrognosiInizio;
                         certificatoMedicoType.DatiCertificato.Prognosi = prognosi;
                     }
                     else
-                    if (GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1831667770 + -192174403) ^ -2023825163), NS) == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708935862))
+                    if (GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023825163), NS) == EncodedStrings.Get(-1708947196 ^ -1708935862))
                     {
                         // A prognosis is recorded as absent only when the element holds exactly
                         // the marker that the writer emits. Otherwise Prognosi is left unset.
                         certificatoMedicoType.DatiCertificato.Prognosi = new Inail.Resources.AssenzaPrognosi();
                     }
                 }
-                certificatoMedicoType.DatiCertificato.Prescrizioni = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1105937636 ^ -1105934941), NS);
-                certificatoMedicoType.DatiCertificato.OsservazioniMedico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675017727), NS);
-                certificatoMedicoType.DatiCertificato.InvaliditaRiconosciute = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1101077734 ^ -1101095898), NS));
-                certificatoMedicoType.DatiCertificato.DescrizioneInvaliditaRiconosciute = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1105937636 ^ -1105935209), NS);
-                certificatoMedicoType.DatiCertificato.InabilitaPermanente = ConvertToSINOType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(467226095 ^ 467218973), NS));
+                certificatoMedicoType.DatiCertificato.Prescrizioni = GetNodeValue(nodeCert, EncodedStrings.Get(~1105937636 ^ -1105934941), NS);
+                certificatoMedicoType.DatiCertificato.OsservazioniMedico = GetNodeValue(nodeCert, EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675017727), NS);
+                certificatoMedicoType.DatiCertificato.InvaliditaRiconosciute = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(-1101077734 ^ -1101095898), NS));
+                certificatoMedicoType.DatiCertificato.DescrizioneInvaliditaRiconosciute = GetNodeValue(nodeCert, EncodedStrings.Get(~1105937636 ^ -1105935209), NS);
+                certificatoMedicoType.DatiCertificato.InabilitaPermanente = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(467226095 ^ 467218973), NS));
                 // The first hospital-stay element only has to be present and non-empty to produce
                 // Ricoverato. Its text is not kept.
-                System.String DatiCertificatoRicoveroOspedaliero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587152139), NS);
+                System.String DatiCertificatoRicoveroOspedaliero = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(587184951)) ^ -587152139), NS);
                 if (string.IsNullOrEmpty(DatiCertificatoRicoveroOspedaliero))
                 {
                     // The facility name is read only when the first element gave nothing, so a
                     // file holding both yields Ricoverato.
-                    DatiCertificatoRicoveroOspedaliero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23236575), NS);
+                    DatiCertificatoRicoveroOspedaliero = GetNodeValue(nodeCert, EncodedStrings.Get(-1485040318 >> 6 ^ -23236575), NS);
                     if (!string.IsNullOrEmpty(DatiCertificatoRicoveroOspedaliero))
                     {
                         certificatoMedicoType.DatiCertificato.Ricovero = new Inail.Resources.StrutturaRicovero(DatiCertificatoRicoveroOspedaliero);
@@ -778,51 +778,51 @@ namespace Inail
 
                 #region PARTE DATORE DI LAVORO
 
-                certificatoMedicoType.DatoreLavoro.RagioneSociale = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1832893736 ^ -1832861086), NS);
+                certificatoMedicoType.DatoreLavoro.RagioneSociale = GetNodeValue(nodeCert, EncodedStrings.Get(-1832893736 ^ -1832861086), NS);
                 // A new address object is always assigned, even when every field read is null.
                 Inail.Resources.DomicilioType datoreLavoroDomicilio = new Inail.Resources.DomicilioType();
-                datoreLavoroDomicilio.Indirizzo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-370656782 - 1937122488) ^ 1987220942), NS);
-                datoreLavoroDomicilio.Cap = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(999890695 ^ 1450785731 ^ 1843439100), NS);
-                datoreLavoroDomicilio.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2108327866 ^ -2108294858), NS);
-                datoreLavoroDomicilio.Civico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(440695248 ^ 440727656), NS);
-                datoreLavoroDomicilio.ASL = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-666854736 ^ -666887354), NS);
+                datoreLavoroDomicilio.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-370656782 - 1937122488) ^ 1987220942), NS);
+                datoreLavoroDomicilio.Cap = GetNodeValue(nodeCert, EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843439100), NS);
+                datoreLavoroDomicilio.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(-2108327866 ^ -2108294858), NS);
+                datoreLavoroDomicilio.Civico = GetNodeValue(nodeCert, EncodedStrings.Get(440695248 ^ 440727656), NS);
+                datoreLavoroDomicilio.ASL = GetNodeValue(nodeCert, EncodedStrings.Get(-666854736 ^ -666887354), NS);
                 certificatoMedicoType.DatoreLavoro.Domicilio = datoreLavoroDomicilio;
-                certificatoMedicoType.DatoreLavoro.MansioneAttuale = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~395484253 ^ -395452020), NS);
+                certificatoMedicoType.DatoreLavoro.MansioneAttuale = GetNodeValue(nodeCert, EncodedStrings.Get(~395484253 ^ -395452020), NS);
 
                 #endregion
 
                 #region PARTE LAVORATORE
 
-                certificatoMedicoType.Lavoratore.Anagrafica.CodiceFiscale = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(734186490 + 1864727989) ^ -1696019515), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.Cognome = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1990645869 ^ -1990613721), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.Nome = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-445018740)) ^ 445051014), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.Sesso = ConvertToFMType(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-763599160 ^ -763566622), NS));
-                certificatoMedicoType.Lavoratore.Anagrafica.DataNascita = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(440695248 ^ 440728244), NS));
-                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(43771092 >> 5 ^ 1334412), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.Nazione = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(682349199 << 6 ^ 720644042), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823585955), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.Email = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1117368654 ^ 1117336970), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.PEC = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790539822), NS);
-                certificatoMedicoType.Lavoratore.Anagrafica.Cittadinanza = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422327769), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.Indirizzo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051095354 ^ 1051128902), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.CAP = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18888111), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(184891842 ^ 184926170), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23234849), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(378780972 ^ 378747864), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.Civico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-587642196 ^ 587608635), NS);
-                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.ASL = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~395484253 ^ -395451372), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.Indirizzo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(378780972 ^ 378747602), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.CAP = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(1695818960 + 1517074037) ^ -1082109161), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1357987282), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(1813657548 - 2139720287) ^ -326097823), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2015818623 + 17618844) ^ 2033402477), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.Civico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933585662), NS);
-                certificatoMedicoType.Lavoratore.DomicilioLavoratore.ASL = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-42124564)) ^ 42094380), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.CodiceFiscale = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(734186490 + 1864727989) ^ -1696019515), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.Cognome = GetNodeValue(nodeCert, EncodedStrings.Get(-1990645869 ^ -1990613721), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.Nome = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-445018740)) ^ 445051014), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.Sesso = ConvertToFMType(GetNodeValue(nodeCert, EncodedStrings.Get(-763599160 ^ -763566622), NS));
+                certificatoMedicoType.Lavoratore.Anagrafica.DataNascita = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(440695248 ^ 440728244), NS));
+                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(43771092 >> 5 ^ 1334412), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.Nazione = GetNodeValue(nodeCert, EncodedStrings.Get(682349199 << 6 ^ 720644042), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, EncodedStrings.Get(-1823552193 ^ -1823585955), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.Email = GetNodeValue(nodeCert, EncodedStrings.Get(1117368654 ^ 1117336970), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.PEC = GetNodeValue(nodeCert, EncodedStrings.Get(790506192 ^ 790539822), NS);
+                certificatoMedicoType.Lavoratore.Anagrafica.Cittadinanza = GetNodeValue(nodeCert, EncodedStrings.Get(1689437110 >> 2 ^ 422327769), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(1051095354 ^ 1051128902), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.CAP = GetNodeValue(nodeCert, EncodedStrings.Get(-1210851219 >> 6 ^ -18888111), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(184891842 ^ 184926170), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, EncodedStrings.Get(-1485040318 >> 6 ^ -23234849), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, EncodedStrings.Get(378780972 ^ 378747864), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.Civico = GetNodeValue(nodeCert, EncodedStrings.Get(~-587642196 ^ 587608635), NS);
+                certificatoMedicoType.Lavoratore.ResidenzaLavoratore.ASL = GetNodeValue(nodeCert, EncodedStrings.Get(~395484253 ^ -395451372), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(378780972 ^ 378747602), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.CAP = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(1695818960 + 1517074037) ^ -1082109161), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(-1358017868 ^ -1357987282), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(1813657548 - 2139720287) ^ -326097823), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(2015818623 + 17618844) ^ 2033402477), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.Civico = GetNodeValue(nodeCert, EncodedStrings.Get(1933616404 ^ 1933585662), NS);
+                certificatoMedicoType.Lavoratore.DomicilioLavoratore.ASL = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-42124564)) ^ 42094380), NS);
                 // parte che riguarda il recapito telefonico
-                string recapitiTelPrefIntCell = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1974503039)) ^ 1974471935), NS);
-                string recapitiTelNumCell = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(107364292 >> 2 ^ 26805465), NS);
-                string recapitiTelPrefIntTel = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-791737798 ^ -791707254), NS);
-                string recapitiTelNumTel = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578446472), NS);
+                string recapitiTelPrefIntCell = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-1974503039)) ^ 1974471935), NS);
+                string recapitiTelNumCell = GetNodeValue(nodeCert, EncodedStrings.Get(107364292 >> 2 ^ 26805465), NS);
+                string recapitiTelPrefIntTel = GetNodeValue(nodeCert, EncodedStrings.Get(-791737798 ^ -791707254), NS);
+                string recapitiTelNumTel = GetNodeValue(nodeCert, EncodedStrings.Get(1578476254 ^ 1578446472), NS);
 
                 // Example: a file with only a mobile number gives an object whose landline values
                 // are null. On a later write the landline element is then skipped, because its
@@ -840,33 +840,33 @@ namespace Inail
                     // aggiunge recapitiTelefonici
                     certificatoMedicoType.Lavoratore.DomicilioLavoratore.RecapitoTelefonico = recapitiTelefonici;
                 }
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Indirizzo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-685073991)) ^ 685107867), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.CAP = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564918330), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708981108), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1611022285 ^ -1611051471), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-615933669 ^ -615966865), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Civico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1725522131 - 659022192) ^ 1910387533), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.ASL = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279462250), NS);
-                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Presso = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813761728), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-685073991)) ^ 685107867), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.CAP = GetNodeValue(nodeCert, EncodedStrings.Get(-1564888834 ^ -1564918330), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(-1708947196 ^ -1708981108), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.Nazione = GetNodeValue(nodeCert, EncodedStrings.Get(-1611022285 ^ -1611051471), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, EncodedStrings.Get(-615933669 ^ -615966865), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Civico = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-1725522131 - 659022192) ^ 1910387533), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.ASL = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(279498288)) ^ -279462250), NS);
+                certificatoMedicoType.Lavoratore.DomicilioCureLavoratore.Presso = GetNodeValue(nodeCert, EncodedStrings.Get(-813796138 ^ -813761728), NS);
 
                 #endregion
 
                 #region PARTE EVENTO
 
-                certificatoMedicoType.Evento.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(367050433 + -565763281) ^ -198742500), NS);
-                certificatoMedicoType.Evento.DatiComunali.Nazione = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-812243840)) ^ 812207022), NS);
-                certificatoMedicoType.Evento.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(901272117 ^ -1227550569 ^ -2089954614), NS);
-                certificatoMedicoType.Evento.Indirizzo = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43116023), NS);
-                certificatoMedicoType.Evento.Civico = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-148997845)) ^ 148968965), NS);
-                certificatoMedicoType.Evento.DataEvento = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-748082346)) ^ 748045380), NS));
+                certificatoMedicoType.Evento.DatiComunali.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(367050433 + -565763281) ^ -198742500), NS);
+                certificatoMedicoType.Evento.DatiComunali.Nazione = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-812243840)) ^ 812207022), NS);
+                certificatoMedicoType.Evento.DatiComunali.ComuneEstero = GetNodeValue(nodeCert, EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089954614), NS);
+                certificatoMedicoType.Evento.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(-43087195 ^ -43116023), NS);
+                certificatoMedicoType.Evento.Civico = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-148997845)) ^ 148968965), NS);
+                certificatoMedicoType.Evento.DataEvento = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-(-748082346)) ^ 748045380), NS));
                 // Times are read through ConvertToTime, which attaches the current local date to
                 // them.
-                certificatoMedicoType.Evento.OraEvento = ConvertToTime(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588828753), NS));
-                certificatoMedicoType.Evento.LuogoEvento = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422322645), NS);
-                certificatoMedicoType.Evento.DataAbbandonoLavoro = ConvertToDate(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(326436795 ^ 326473435), NS));
-                certificatoMedicoType.Evento.OraAbbandonoLavoro = ConvertToTime(GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(655549259 ^ 1593717839 ^ 2045527708), NS));
-                certificatoMedicoType.Evento.CauseCircostanze = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(378780972 ^ 378744034), NS);
-                certificatoMedicoType.Evento.Accertamenti = GetNodeValue(nodeCert, w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1117368654 ^ 1117332302), NS);
+                certificatoMedicoType.Evento.OraEvento = ConvertToTime(GetNodeValue(nodeCert, EncodedStrings.Get(588792133 ^ 588828753), NS));
+                certificatoMedicoType.Evento.LuogoEvento = GetNodeValue(nodeCert, EncodedStrings.Get(1689437110 >> 2 ^ 422322645), NS);
+                certificatoMedicoType.Evento.DataAbbandonoLavoro = ConvertToDate(GetNodeValue(nodeCert, EncodedStrings.Get(326436795 ^ 326473435), NS));
+                certificatoMedicoType.Evento.OraAbbandonoLavoro = ConvertToTime(GetNodeValue(nodeCert, EncodedStrings.Get(655549259 ^ 1593717839 ^ 2045527708), NS));
+                certificatoMedicoType.Evento.CauseCircostanze = GetNodeValue(nodeCert, EncodedStrings.Get(378780972 ^ 378744034), NS);
+                certificatoMedicoType.Evento.Accertamenti = GetNodeValue(nodeCert, EncodedStrings.Get(1117368654 ^ 1117332302), NS);
 
                 #endregion
 
@@ -1019,11 +1019,11 @@ namespace Inail
             result = null;
             if (!String.IsNullOrEmpty(strWl))
             {
-                if (strWl == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-431832891 << 1 ^ -863650364))
+                if (strWl == EncodedStrings.Get(-431832891 << 1 ^ -863650364))
                 {
                     result = Inail.Resources.SINOType.S;
                 }
-                else if (strWl == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1622489058 ^ 1244101390 ^ -714268358))
+                else if (strWl == EncodedStrings.Get(-1622489058 ^ 1244101390 ^ -714268358))
                 {
                     result = Inail.Resources.SINOType.N;
                 }
@@ -1041,27 +1041,27 @@ namespace Inail
             result = null;
             if (!String.IsNullOrEmpty(strPCD))
             {
-                if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1972803082 >> 1 ^ 986437941))
+                if (strPCD == EncodedStrings.Get(1972803082 >> 1 ^ 986437941))
                 {
                     result = Inail.Resources.PCDType.P;
                 }
-                else if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(207311873 ^ 207341111))
+                else if (strPCD == EncodedStrings.Get(207311873 ^ 207341111))
                 {
                     result = Inail.Resources.PCDType.C;
                 }
-                else if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1017645307 >> 4 ^ -63574708))
+                else if (strPCD == EncodedStrings.Get(-1017645307 >> 4 ^ -63574708))
                 {
                     result = Inail.Resources.PCDType.D;
                 }
-                else if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~395484253 ^ -395447840))
+                else if (strPCD == EncodedStrings.Get(~395484253 ^ -395447840))
                 {
                     result = Inail.Resources.PCDType.RTC;
                 }
-                else if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-431832891 << 1 ^ -863693882))
+                else if (strPCD == EncodedStrings.Get(-431832891 << 1 ^ -863693882))
                 {
                     result = Inail.Resources.PCDType.RTD;
                 }
-                else if (strPCD == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813767040))
+                else if (strPCD == EncodedStrings.Get(-813796138 ^ -813767040))
                 {
                     result = Inail.Resources.PCDType.RTP;
                 }
@@ -1079,27 +1079,27 @@ namespace Inail
             result = null;
             if (!String.IsNullOrEmpty(strSettoreLavorativo))
             {
-                if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1016987997 >> 2 ^ -254262374))
+                if (strSettoreLavorativo == EncodedStrings.Get(-1016987997 >> 2 ^ -254262374))
                 {
                     result = Inail.Resources.SettoreLavorativoType.I;
                 }
-                else if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349427671))
+                else if (strSettoreLavorativo == EncodedStrings.Get(-349431591 ^ -349427671))
                 {
                     result = Inail.Resources.SettoreLavorativoType.A;
                 }
-                else if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-689962380 >> 4 ^ -43107223))
+                else if (strSettoreLavorativo == EncodedStrings.Get(-689962380 >> 4 ^ -43107223))
                 {
                     result = Inail.Resources.SettoreLavorativoType.S;
                 }
-                else if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(312421320 ^ 312416064))
+                else if (strSettoreLavorativo == EncodedStrings.Get(312421320 ^ 312416064))
                 {
                     result = Inail.Resources.SettoreLavorativoType.X;
                 }
-                else if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-148997845)) ^ 149011069))
+                else if (strSettoreLavorativo == EncodedStrings.Get(unchecked(-(-148997845)) ^ 149011069))
                 {
                     result = Inail.Resources.SettoreLavorativoType.Y;
                 }
-                else if (strSettoreLavorativo == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2083670159 ^ 2083681367))
+                else if (strSettoreLavorativo == EncodedStrings.Get(2083670159 ^ 2083681367))
                 {
                     result = Inail.Resources.SettoreLavorativoType.Z;
                 }
@@ -1117,11 +1117,11 @@ namespace Inail
             result = null;
             if (!String.IsNullOrEmpty(strSex))
             {
-                if (strSex == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2088977400 ^ -2088969764))
+                if (strSex == EncodedStrings.Get(-2088977400 ^ -2088969764))
                 {
                     result = Inail.Resources.FMType.F;
                 }
-                else if (strSex == w0yrAslHdpSOXGGQDN5.WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588784779))
+                else if (strSex == EncodedStrings.Get(588792133 ^ 588784779))
                 {
                     result = Inail.Resources.FMType.M;
                 }

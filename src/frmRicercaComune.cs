@@ -7,7 +7,6 @@ namespace Inail
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using w0yrAslHdpSOXGGQDN5;
 
     /// <summary>
     /// Search dialog for a municipality by name; after OK the Comune property holds the chosen
@@ -26,7 +25,7 @@ namespace Inail
 
         public frmRicercaComune(MillebridgeLogic m)
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
             this.InitializeComponent();
             this.InizializeControls();
             this.m = m;
@@ -45,7 +44,7 @@ namespace Inail
             {
                 // No row selected: a message is shown and DialogResult is left unset, so the
                 // dialog stays open.
-                MessageBox.Show(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(999890695 ^ 1450785731 ^ 1843409924), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(440695248 ^ 440696440), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843409924), EncodedStrings.Get(440695248 ^ 440696440), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -144,10 +143,10 @@ namespace Inail
             this.txtComune.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtComune.ForeColor = Color.Gray;
             this.txtComune.Location = new Point(6, 12);
-            this.txtComune.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(207311873 ^ 207308113);
+            this.txtComune.Name = EncodedStrings.Get(207311873 ^ 207308113);
             this.txtComune.Size = new Size(0x10d, 20);
             this.txtComune.TabIndex = 18;
-            this.txtComune.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(326436795 ^ 326440771);
+            this.txtComune.Text = EncodedStrings.Get(326436795 ^ 326440771);
             this.txtComune.TextChanged += new EventHandler(this.textBox1_TextChanged);
             this.txtComune.Enter += new EventHandler(this.textBox1_Enter);
             this.txtComune.KeyDown += new KeyEventHandler(this.textBox1_KeyDown);
@@ -155,33 +154,33 @@ namespace Inail
             this.txtComune.Leave += new EventHandler(this.textBox1_Leave);
             this.buttonOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.buttonOk.Location = new Point(6, 0xbb);
-            this.buttonOk.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319785937);
+            this.buttonOk.Name = EncodedStrings.Get(1319781555 ^ 1319785937);
             this.buttonOk.Size = new Size(0x4b, 0x17);
             this.buttonOk.TabIndex = 0x11;
-            this.buttonOk.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(901272117 ^ -1227550569 ^ -2089987118);
+            this.buttonOk.Text = EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089987118);
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new EventHandler(this.buttonOk_Click);
             this.buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.buttonCancel.DialogResult = DialogResult.Cancel;
             this.buttonCancel.Location = new Point(0x11a, 0xbb);
-            this.buttonCancel.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004151723);
+            this.buttonCancel.Name = EncodedStrings.Get(2004155603 ^ 2004151723);
             this.buttonCancel.Size = new Size(0x4b, 0x17);
             this.buttonCancel.TabIndex = 0x10;
-            this.buttonCancel.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675022981);
+            this.buttonCancel.Text = EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675022981);
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonCancel.Click += new EventHandler(this.button2_Click);
             this.buttonSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.buttonSearch.Location = new Point(0x119, 12);
-            this.buttonSearch.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(430860933 ^ 430865189);
+            this.buttonSearch.Name = EncodedStrings.Get(430860933 ^ 430865189);
             this.buttonSearch.Size = new Size(0x4b, 0x17);
             this.buttonSearch.TabIndex = 15;
-            this.buttonSearch.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(467226095 ^ 467229785);
+            this.buttonSearch.Text = EncodedStrings.Get(467226095 ^ 467229785);
             this.buttonSearch.UseVisualStyleBackColor = true;
             this.buttonSearch.Click += new EventHandler(this.buttonSearch_Click);
             this.listComuni.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.listComuni.HideSelection = false;
             this.listComuni.Location = new Point(6, 0x29);
-            this.listComuni.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1832893736 ^ -1832889572);
+            this.listComuni.Name = EncodedStrings.Get(-1832893736 ^ -1832889572);
             this.listComuni.Size = new Size(350, 140);
             this.listComuni.TabIndex = 0x13;
             this.listComuni.UseCompatibleStateImageBehavior = false;
@@ -198,11 +197,11 @@ namespace Inail
             base.Controls.Add(this.buttonCancel);
             base.Controls.Add(this.buttonSearch);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.Icon = (Icon) manager.GetObject(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1346260201 ^ 1346264369));
-            base.Name = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319785795);
+            base.Icon = (Icon) manager.GetObject(EncodedStrings.Get(1346260201 ^ 1346264369));
+            base.Name = EncodedStrings.Get(1319781555 ^ 1319785795);
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
-            this.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1080495136 >> 4 ^ -67527382);
+            this.Text = EncodedStrings.Get(-1080495136 >> 4 ^ -67527382);
             base.Load += new EventHandler(this.frmRicercaComune_Load);
             base.Shown += new EventHandler(this.frmRicercaComune_Shown);
             base.ResumeLayout(false);
@@ -214,9 +213,9 @@ namespace Inail
             this.listComuni.View = View.Details;
             this.listComuni.MultiSelect = false;
             this.listComuni.FullRowSelect = true;
-            this.listComuni.Columns.Add(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790510168), 100, HorizontalAlignment.Left);
-            this.listComuni.Columns.Add(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422355061), 200, HorizontalAlignment.Left);
-            this.listComuni.Columns.Add(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-148997845)) ^ 149001831), 50, HorizontalAlignment.Left);
+            this.listComuni.Columns.Add(EncodedStrings.Get(790506192 ^ 790510168), 100, HorizontalAlignment.Left);
+            this.listComuni.Columns.Add(EncodedStrings.Get(1689437110 >> 2 ^ 422355061), 200, HorizontalAlignment.Left);
+            this.listComuni.Columns.Add(EncodedStrings.Get(unchecked(-(-148997845)) ^ 149001831), 50, HorizontalAlignment.Left);
         }
 
         private void listView1_KeyDown(object sender, KeyEventArgs e)
@@ -257,7 +256,7 @@ namespace Inail
             // check above will clear again.
             if (string.IsNullOrEmpty(this.txtComune.Text))
             {
-                this.txtComune.Text = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124995785);
+                this.txtComune.Text = EncodedStrings.Get(499998916 >> 2 ^ 124995785);
                 this.txtComune.ForeColor = Color.DarkGray;
             }
         }

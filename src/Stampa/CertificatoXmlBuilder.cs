@@ -3,7 +3,6 @@ using System.Xml;
 using log4net;
 using Millennium.Millewin.Contract;
 using Inail.Resources;
-using w0yrAslHdpSOXGGQDN5;
 namespace Inail.Stampa
 {
     /// <summary>
@@ -17,7 +16,7 @@ namespace Inail.Stampa
         private log4net.ILog log;
         public CertificatoXmlBuilder(string parametro, Millennium.Millewin.Contract.IMillewin millewin)
         {
-            QpcFpr6lfFkwG4FZJBB.pPNtR46xuyNYXI7m2Ps.njerNv1WIe();
+            RuntimeInit.Initialize();
             this.parametro = parametro;
             this.millewin = millewin;
             log = log4net.LogManager.GetLogger(typeof(CertificatoXmlBuilder));
@@ -34,8 +33,8 @@ namespace Inail.Stampa
                 // this assignment; calling CreaElementoCertificato directly before any
                 // CreaDocumentoCertificato call would dereference a null documento.
                 documento = new System.Xml.XmlDocument();
-                documento.AppendChild(documento.CreateXmlDeclaration(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(69540715 ^ 69566391), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823561255), null));
-                System.Xml.XmlElement radice = documento.CreateElement(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790515236));
+                documento.AppendChild(documento.CreateXmlDeclaration(EncodedStrings.Get(69540715 ^ 69566391), EncodedStrings.Get(-1823552193 ^ -1823561255), null));
+                System.Xml.XmlElement radice = documento.CreateElement(EncodedStrings.Get(790506192 ^ 790515236));
                 // If building the certificate element throws, the catch below logs it and the
                 // whole method returns null instead of a partial document.
                 System.Xml.XmlElement elementoCertificato = CreaElementoCertificato(certificato);
@@ -64,7 +63,7 @@ namespace Inail.Stampa
             // empty child.
             System.Xml.XmlElement elemento = CreaElemento();
             System.Xml.XmlDocument modello = new System.Xml.XmlDocument();
-            string percorsoModello = System.IO.Path.Combine(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124997971)), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(440695248 ^ 440671450));
+            string percorsoModello = System.IO.Path.Combine(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, EncodedStrings.Get(499998916 >> 2 ^ 124997971)), EncodedStrings.Get(440695248 ^ 440671450));
             if (System.IO.File.Exists(percorsoModello))
             {
                 // AggiungiElemento writes values into this in-memory copy of the template, so
@@ -78,7 +77,7 @@ namespace Inail.Stampa
                         // adds nothing for this field.
                         if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.P)
                         {
-                            System.Xml.XmlNode nodoTipoA = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358024818), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20380634), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675011677), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694602));
+                            System.Xml.XmlNode nodoTipoA = TrovaNodo(modello, EncodedStrings.Get(-1358017868 ^ -1358024818), EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20380634), EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675011677), EncodedStrings.Get(1051718504 ^ 1051694602));
                             if (nodoTipoA != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoTipoA, true));
@@ -86,7 +85,7 @@ namespace Inail.Stampa
                         }
                         else if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.C)
                         {
-                            System.Xml.XmlNode nodoTipoC = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823561723), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124992889), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-277666797 - -125068279) ^ -152572580), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057635092));
+                            System.Xml.XmlNode nodoTipoC = TrovaNodo(modello, EncodedStrings.Get(-1823552193 ^ -1823561723), EncodedStrings.Get(499998916 >> 2 ^ 124992889), EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152572580), EncodedStrings.Get(-1057644132 ^ -1057635092));
                             if (nodoTipoC != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoTipoC, true));
@@ -94,7 +93,7 @@ namespace Inail.Stampa
                         }
                         else if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.D)
                         {
-                            XmlNode nodoTipoD = unchecked(TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2113433273 + -393885680 ^ 1719555059), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1831667770 + -192174403 ^ -2023818293), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2069375963 - -1935138376 ^ -134228165), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578485586)));
+                            XmlNode nodoTipoD = unchecked(TrovaNodo(modello, EncodedStrings.Get(2113433273 + -393885680 ^ 1719555059), EncodedStrings.Get(-1831667770 + -192174403 ^ -2023818293), EncodedStrings.Get(-2069375963 - -1935138376 ^ -134228165), EncodedStrings.Get(1578476254 ^ 1578485586)));
                             if (nodoTipoD != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoTipoD, true));
@@ -111,25 +110,25 @@ namespace Inail.Stampa
                             // Each surname and first name is written twice, into two template
                             // nodes identified by different keys and groups, so the same value
                             // appears in two places on the form.
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1372446475 << 3 ^ -1905353220), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1105937636 ^ -1105928621), certificato.Lavoratore.Anagrafica.Cognome);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708921696), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1975941049 ^ 1021471825 ^ -1227128416), certificato.Lavoratore.Anagrafica.Cognome);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(1372446475 << 3 ^ -1905353220), EncodedStrings.Get(~1105937636 ^ -1105928621), certificato.Lavoratore.Anagrafica.Cognome);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1708947196 ^ -1708921696), EncodedStrings.Get(-1975941049 ^ 1021471825 ^ -1227128416), certificato.Lavoratore.Anagrafica.Cognome);
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.Nome))
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(482670205 - -953662923) ^ 1436340510), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18928951), certificato.Lavoratore.Anagrafica.Nome);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-844994540 ^ -845017790), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(364419904 + 1123983842) ^ 1488410772), certificato.Lavoratore.Anagrafica.Nome);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(482670205 - -953662923) ^ 1436340510), EncodedStrings.Get(-1210851219 >> 6 ^ -18928951), certificato.Lavoratore.Anagrafica.Nome);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-844994540 ^ -845017790), EncodedStrings.Get(unchecked(364419904 + 1123983842) ^ 1488410772), certificato.Lavoratore.Anagrafica.Nome);
                         }
                         if (certificato.Lavoratore.Anagrafica.Sesso.HasValue)
                         {
                             if (certificato.Lavoratore.Anagrafica.Sesso.Value == Inail.Resources.FMType.M)
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578485534), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2139060290 << 5 ^ -269521656), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349405929));
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(1578476254 ^ 1578485534), EncodedStrings.Get(2139060290 << 5 ^ -269521656), EncodedStrings.Get(-349431591 ^ -349405929));
                             }
                             else if (certificato.Lavoratore.Anagrafica.Sesso.Value == Inail.Resources.FMType.F)
                             {
                                 unchecked
                                 {
-                                    AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(43771092 >> 5 ^ 1358566), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(93262391 + 293159707 ^ 386412570), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-1001898173) ^ 1001891177));
+                                    AggiungiElemento(modello, elemento, EncodedStrings.Get(43771092 >> 5 ^ 1358566), EncodedStrings.Get(93262391 + 293159707 ^ 386412570), EncodedStrings.Get(-(-1001898173) ^ 1001891177));
                                 }
                             }
                         }
@@ -142,7 +141,7 @@ namespace Inail.Stampa
                             {
                                 unchecked
                                 {
-                                    AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2113433273 + -393885680 ^ 1719554835), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1813657548 - 2139720287 ^ -326055899), certificato.Lavoratore.Anagrafica.DatiComunali.NomeComune);
+                                    AggiungiElemento(modello, elemento, EncodedStrings.Get(2113433273 + -393885680 ^ 1719554835), EncodedStrings.Get(1813657548 - 2139720287 ^ -326055899), certificato.Lavoratore.Anagrafica.DatiComunali.NomeComune);
                                 }
                             }
                             else if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT))
@@ -150,11 +149,11 @@ namespace Inail.Stampa
                                 // Whatever the host lookups return, including null or empty, is
                                 // passed on unchecked as the node text.
                                 string comuneNascita = millewin.DecodificaComuneDaCatastale(millewin.DecodificaCatastaleDaIstat(certificato.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT));
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358024850), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43061267), comuneNascita);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1358017868 ^ -1358024850), EncodedStrings.Get(-43087195 ^ -43061267), comuneNascita);
                             }
                             if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.SiglaProvincia))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588784831), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2037823589 ^ -2037833005), certificato.Lavoratore.Anagrafica.DatiComunali.SiglaProvincia);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(588792133 ^ 588784831), EncodedStrings.Get(-2037823589 ^ -2037833005), certificato.Lavoratore.Anagrafica.DatiComunali.SiglaProvincia);
                             }
                         }
                         if (certificato.Lavoratore.Anagrafica.DataNascita.HasValue)
@@ -167,24 +166,24 @@ namespace Inail.Stampa
                             {
                                 giornoNascita = giornoNascita.PadLeft(2, '0');
                             }
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1104607249 ^ 1088448131 ^ 20379780), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(790506192 ^ 790515608), giornoNascita);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20379780), EncodedStrings.Get(790506192 ^ 790515608), giornoNascita);
                             string meseNascita = certificato.Lavoratore.Anagrafica.DataNascita.Value.Month.ToString();
                             if (meseNascita.Length < 2)
                             {
                                 meseNascita = meseNascita.PadLeft(2, '0');
                             }
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-43087195 ^ -43062125), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), meseNascita);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-1848637955 ^ 1848613968), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813821538), certificato.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-43087195 ^ -43062125), EncodedStrings.Get(259999758 ^ 259992902), meseNascita);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(~-1848637955 ^ 1848613968), EncodedStrings.Get(-813796138 ^ -813821538), certificato.Lavoratore.Anagrafica.DataNascita.Value.Year.ToString());
                         }
                         if (certificato.Lavoratore.Anagrafica.DatiComunali != null && !string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.DatiComunali.Nazione))
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861384099), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259992902), certificato.Lavoratore.Anagrafica.DatiComunali.Nazione);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-832593070 ^ 49780577 ^ -861384099), EncodedStrings.Get(259999758 ^ 259992902), certificato.Lavoratore.Anagrafica.DatiComunali.Nazione);
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.Anagrafica.CodiceFiscale))
                         {
                             unchecked
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-67890321) ^ 67865113), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1330294072 + 144457273 ^ 1474727481), certificato.Lavoratore.Anagrafica.CodiceFiscale);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-(-67890321) ^ 67865113), EncodedStrings.Get(1330294072 + 144457273 ^ 1474727481), certificato.Lavoratore.Anagrafica.CodiceFiscale);
                             }
                         }
                     }
@@ -194,7 +193,7 @@ namespace Inail.Stampa
                         {
                             if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.NomeComune))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124993177), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-689962380 >> 4 ^ -43096721), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.NomeComune);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(499998916 >> 2 ^ 124993177), EncodedStrings.Get(-689962380 >> 4 ^ -43096721), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.NomeComune);
                             }
                             else if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT))
                             {
@@ -202,45 +201,45 @@ namespace Inail.Stampa
                                 // preferred, otherwise the ISTAT code is resolved through the
                                 // host.
                                 string comuneDomicilio = millewin.DecodificaComuneDaCatastale(millewin.DecodificaCatastaleDaIstat(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT));
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1766309268 ^ 1766316860), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279489384), comuneDomicilio);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(1766309268 ^ 1766316860), EncodedStrings.Get(unchecked(-(279498288)) ^ -279489384), comuneDomicilio);
                             }
                             if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.SiglaProvincia))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-636751141 ^ -636775401), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-277666797 - -125068279) ^ -152572606), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.SiglaProvincia);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-636751141 ^ -636775401), EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152572606), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.SiglaProvincia);
                             }
                             if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.CAP))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1268206853 - -357193077) ^ -910987620), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588784653), certificato.Lavoratore.DomicilioLavoratore.CAP);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-1268206853 - -357193077) ^ -910987620), EncodedStrings.Get(588792133 ^ 588784653), certificato.Lavoratore.DomicilioLavoratore.CAP);
                             }
                             // The ISTAT code is written in its own field even when the name was
                             // used above, so both may appear.
                             if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1016987997 >> 2 ^ -254273362), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1483407124 ^ -1483381340), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1016987997 >> 2 ^ -254273362), EncodedStrings.Get(-1483407124 ^ -1483381340), certificato.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT);
                             }
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.ASL))
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1647562071 ^ 1827790482 ^ -247624935), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-1848637955 ^ 1848614730), certificato.Lavoratore.DomicilioLavoratore.ASL);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1647562071 ^ 1827790482 ^ -247624935), EncodedStrings.Get(~-1848637955 ^ 1848614730), certificato.Lavoratore.DomicilioLavoratore.ASL);
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.Indirizzo))
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(430860933 ^ 430837183), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(419771895 ^ 655536711 ^ 1041752824), certificato.Lavoratore.DomicilioLavoratore.Indirizzo);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(430860933 ^ 430837183), EncodedStrings.Get(419771895 ^ 655536711 ^ 1041752824), certificato.Lavoratore.DomicilioLavoratore.Indirizzo);
                         }
                         if (!string.IsNullOrEmpty(certificato.Lavoratore.DomicilioLavoratore.Civico))
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(682349199 << 6 ^ 720684196), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(364419904 + 1123983842) ^ 1488410730), certificato.Lavoratore.DomicilioLavoratore.Civico);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(682349199 << 6 ^ 720684196), EncodedStrings.Get(unchecked(364419904 + 1123983842) ^ 1488410730), certificato.Lavoratore.DomicilioLavoratore.Civico);
                         }
                         if (certificato.Lavoratore.DomicilioLavoratore.RecapitoTelefonico != null)
                         {
                             Inail.Resources.RecapitiTelefoniciType recapiti = certificato.Lavoratore.DomicilioLavoratore.RecapitoTelefonico;
                             if (recapiti.Telefono != null && !string.IsNullOrEmpty(recapiti.Telefono.Numero))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~227839422 ^ -227863095), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2113433273 + -393885680) ^ 1719554945), recapiti.Telefono.Numero);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(~227839422 ^ -227863095), EncodedStrings.Get(unchecked(2113433273 + -393885680) ^ 1719554945), recapiti.Telefono.Numero);
                             }
                             if (recapiti.Cellulare != null && !string.IsNullOrEmpty(recapiti.Cellulare.Numero))
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-607370831 ^ -607377875), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1411218095 ^ 1411194855), recapiti.Cellulare.Numero);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-607370831 ^ -607377875), EncodedStrings.Get(1411218095 ^ 1411194855), recapiti.Cellulare.Numero);
                             }
                         }
                     }
@@ -254,29 +253,29 @@ namespace Inail.Stampa
                         {
                             giornoEvento = giornoEvento.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1101077734 ^ -1101101912), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1831667770 + -192174403) ^ -2023818293), giornoEvento);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1101077734 ^ -1101101912), EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023818293), giornoEvento);
                         string meseEvento = certificato.Evento.DataEvento.Value.Month.ToString();
                         if (meseEvento.Length < 2)
                         {
                             meseEvento = meseEvento.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-148997845)) ^ 149020933), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18928951), meseEvento);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004130617), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1495253071 ^ -1495246087), certificato.Evento.DataEvento.Value.Year.ToString());
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-(-148997845)) ^ 149020933), EncodedStrings.Get(-1210851219 >> 6 ^ -18928951), meseEvento);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(2004155603 ^ 2004130617), EncodedStrings.Get(-1495253071 ^ -1495246087), certificato.Evento.DataEvento.Value.Year.ToString());
                     }
                     if (!string.IsNullOrEmpty(certificato.Evento.NomeComuneEvento))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-587642196 ^ 587652439), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-685073991)) ^ 685048591), certificato.Evento.NomeComuneEvento);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(~-587642196 ^ 587652439), EncodedStrings.Get(unchecked(-(-685073991)) ^ 685048591), certificato.Evento.NomeComuneEvento);
                     }
                     else if (certificato.Evento.DatiComunali != null && !string.IsNullOrEmpty(certificato.Evento.DatiComunali.CodiceISTAT))
                     {
                         string comuneEvento = millewin.DecodificaComuneDaCatastale(millewin.DecodificaCatastaleDaIstat(certificato.Evento.DatiComunali.CodiceISTAT));
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1346260201 ^ 1346249965), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1972803082 >> 1 ^ 986394189), comuneEvento);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(1346260201 ^ 1346249965), EncodedStrings.Get(1972803082 >> 1 ^ 986394189), comuneEvento);
                     }
                     // Prescriptions are written only inside the event block, so they are omitted
                     // when the event is missing even if DatiCertificato is present.
                     if (certificato.DatiCertificato != null && !string.IsNullOrEmpty(certificato.DatiCertificato.Prescrizioni))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~227839422 ^ -227861917), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1346260201 ^ 1346251103), certificato.DatiCertificato.Prescrizioni);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(~227839422 ^ -227861917), EncodedStrings.Get(1346260201 ^ 1346251103), certificato.DatiCertificato.Prescrizioni);
                     }
                     if (!string.IsNullOrEmpty(certificato.Evento.Accertamenti))
                     {
@@ -286,7 +285,7 @@ namespace Inail.Stampa
                         if (certificato.Evento.Accertamenti.Length > 90)
                         {
                             string accertamenti1 = certificato.Evento.Accertamenti.Substring(0, 90);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2037823589 ^ -2037829723), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(364419904 + 1123983842) ^ 1488410772), accertamenti1);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-2037823589 ^ -2037829723), EncodedStrings.Get(unchecked(364419904 + 1123983842) ^ 1488410772), accertamenti1);
                             string accertamenti2 = certificato.Evento.Accertamenti.Substring(90);
                             if (accertamenti2.Length > 90)
                             {
@@ -294,25 +293,25 @@ namespace Inail.Stampa
                                 accertamenti2 = accertamenti2.Substring(0, 90);
                                 unchecked
                                 {
-                                    AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(279498288) ^ -279488114), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(93262391 + 293159707 ^ 386412772), accertamenti2);
+                                    AggiungiElemento(modello, elemento, EncodedStrings.Get(-(279498288) ^ -279488114), EncodedStrings.Get(93262391 + 293159707 ^ 386412772), accertamenti2);
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18929665), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1766639025 ^ -1766629384), accertamenti3);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1210851219 >> 6 ^ -18929665), EncodedStrings.Get(~1766639025 ^ -1766629384), accertamenti3);
                             }
                             else
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051695926), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2063419502 ^ -2063412700), accertamenti2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(1051718504 ^ 1051695926), EncodedStrings.Get(-2063419502 ^ -2063412700), accertamenti2);
                             }
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675012917), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1791830968 ^ -1791839759), certificato.Evento.Accertamenti);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675012917), EncodedStrings.Get(~1791830968 ^ -1791839759), certificato.Evento.Accertamenti);
                         }
                     }
                     // Only a null check is made here, so an empty job description still produces a
                     // node with empty text.
                     if (certificato.DatoreLavoro != null && certificato.DatoreLavoro.MansioneAttuale != null)
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1345954859 ^ -1345965237), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358024708), certificato.DatoreLavoro.MansioneAttuale);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1345954859 ^ -1345965237), EncodedStrings.Get(-1358017868 ^ -1358024708), certificato.DatoreLavoro.MansioneAttuale);
                     }
                     if (!string.IsNullOrEmpty(certificato.Evento.CauseCircostanze))
                     {
@@ -320,22 +319,22 @@ namespace Inail.Stampa
                         {
                             string cause1 = certificato.Evento.CauseCircostanze.Substring(0, 90);
                             string cause2 = certificato.Evento.CauseCircostanze.Substring(90);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358028278), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-587642196 ^ 587649051), cause1);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1358017868 ^ -1358028278), EncodedStrings.Get(~-587642196 ^ 587649051), cause1);
                             if (cause2.Length > 90)
                             {
                                 string cause3 = cause2.Substring(90);
                                 cause2 = cause2.Substring(0, 90);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-67890321)) ^ 67863673), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1017645307 >> 4 ^ -63628744), cause2);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(999890695 ^ 1450785731 ^ 1843416534), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(430860933 ^ 430837709), cause3);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-(-67890321)) ^ 67863673), EncodedStrings.Get(-1017645307 >> 4 ^ -63628744), cause2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843416534), EncodedStrings.Get(430860933 ^ 430837709), cause3);
                             }
                             else
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-791737798 ^ -791715118), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-431832891 << 1 ^ -863640382), cause2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-791737798 ^ -791715118), EncodedStrings.Get(-431832891 << 1 ^ -863640382), cause2);
                             }
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1901121594 ^ 1901115524), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1483407124 ^ -1483381340), certificato.Evento.CauseCircostanze);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(1901121594 ^ 1901115524), EncodedStrings.Get(-1483407124 ^ -1483381340), certificato.Evento.CauseCircostanze);
                         }
                     }
                     if (certificato.Evento.DataAbbandonoLavoro.HasValue)
@@ -345,14 +344,14 @@ namespace Inail.Stampa
                         {
                             giornoAbbandono = giornoAbbandono.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23226007), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1017645307 >> 4 ^ -63628744), giornoAbbandono);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1485040318 >> 6 ^ -23226007), EncodedStrings.Get(-1017645307 >> 4 ^ -63628744), giornoAbbandono);
                         string meseAbbandono = certificato.Evento.DataAbbandonoLavoro.Value.Month.ToString();
                         if (meseAbbandono.Length < 2)
                         {
                             meseAbbandono = meseAbbandono.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1738434582 << 6 ^ -409309984), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1169737651 + -604968790) ^ -1774697025), meseAbbandono);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-813796138 ^ -813818538), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587193983), certificato.Evento.DataAbbandonoLavoro.Value.Year.ToString());
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(1738434582 << 6 ^ -409309984), EncodedStrings.Get(unchecked(-1169737651 + -604968790) ^ -1774697025), meseAbbandono);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-813796138 ^ -813818538), EncodedStrings.Get(unchecked(-(587184951)) ^ -587193983), certificato.Evento.DataAbbandonoLavoro.Value.Year.ToString());
                     }
                     if (certificato.Evento.OraAbbandonoLavoro.HasValue)
                     {
@@ -361,19 +360,19 @@ namespace Inail.Stampa
                         {
                             oraAbbandono = oraAbbandono.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1622489058 ^ 1244101390 ^ -714220880), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057635116), oraAbbandono);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1622489058 ^ 1244101390 ^ -714220880), EncodedStrings.Get(-1057644132 ^ -1057635116), oraAbbandono);
                         string minutiAbbandono = certificato.Evento.OraAbbandonoLavoro.Value.Minute.ToString();
                         // Minute.ToString never yields an empty string, so the first branch is not
                         // reached; the usual path pads, for example minute 7 becomes "07".
                         if (string.IsNullOrEmpty(minutiAbbandono))
                         {
-                            minutiAbbandono = WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-1831667770 + -192174403) ^ -2023838729);
+                            minutiAbbandono = EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023838729);
                         }
                         else if (minutiAbbandono.Length < 2)
                         {
                             minutiAbbandono = minutiAbbandono.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1495253071 ^ -1495247345), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1017645307 >> 4 ^ -63628744), minutiAbbandono);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1495253071 ^ -1495247345), EncodedStrings.Get(-1017645307 >> 4 ^ -63628744), minutiAbbandono);
                     }
                 }
                 if (certificato.DatiCertificato != null)
@@ -385,12 +384,12 @@ namespace Inail.Stampa
                         // same diagnosis appears twice on the form with different line lengths.
                         if (certificato.DatiCertificato.Diagnosi.Length > 114)
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051695754), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18928951), certificato.DatiCertificato.Diagnosi.Substring(0, 114));
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-636751141 ^ -636773599), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2083670159 ^ 2083663303), certificato.DatiCertificato.Diagnosi.Substring(114));
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(1051718504 ^ 1051695754), EncodedStrings.Get(-1210851219 >> 6 ^ -18928951), certificato.DatiCertificato.Diagnosi.Substring(0, 114));
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-636751141 ^ -636773599), EncodedStrings.Get(2083670159 ^ 2083663303), certificato.DatiCertificato.Diagnosi.Substring(114));
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-437575379 ^ -437565233), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(482670205 - -953662923) ^ 1436340480), certificato.DatiCertificato.Diagnosi);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-437575379 ^ -437565233), EncodedStrings.Get(unchecked(482670205 - -953662923) ^ 1436340480), certificato.DatiCertificato.Diagnosi);
                         }
                     }
                     // The default template node is added unless reserved prognosis or judicial
@@ -411,14 +410,14 @@ namespace Inail.Stampa
                                 {
                                     giornoInizio = giornoInizio.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(840470662 ^ 840497812), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(649456360 >> 2 ^ 162340850), giornoInizio);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(840470662 ^ 840497812), EncodedStrings.Get(649456360 >> 2 ^ 162340850), giornoInizio);
                                 string meseInizio = prognosiNormale.DataInizioPrognosi.Value.Month.ToString();
                                 if (meseInizio.Length < 2)
                                 {
                                     meseInizio = meseInizio.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2083670159 ^ 2083660453), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349405807), meseInizio);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(532158720 ^ 532181822), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1001898173)) ^ 1001891317), prognosiNormale.DataInizioPrognosi.Value.Year.ToString());
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(2083670159 ^ 2083660453), EncodedStrings.Get(-349431591 ^ -349405807), meseInizio);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(532158720 ^ 532181822), EncodedStrings.Get(unchecked(-(-1001898173)) ^ 1001891317), prognosiNormale.DataInizioPrognosi.Value.Year.ToString());
                             }
                             if (prognosiNormale.DataFinePrognosi.HasValue)
                             {
@@ -427,14 +426,14 @@ namespace Inail.Stampa
                                 {
                                     giornoFine = giornoFine.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-148997845)) ^ 149023879), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18928951), giornoFine);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-(-148997845)) ^ 149023879), EncodedStrings.Get(-1210851219 >> 6 ^ -18928951), giornoFine);
                                 string meseFine = prognosiNormale.DataFinePrognosi.Value.Month.ToString();
                                 if (meseFine.Length < 2)
                                 {
                                     meseFine = meseFine.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1832893736 ^ -1832900432), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279489384), meseFine);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(430860933 ^ 430833919), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(367050433 + -565763281) ^ -198736712), prognosiNormale.DataFinePrognosi.Value.Year.ToString());
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1832893736 ^ -1832900432), EncodedStrings.Get(unchecked(-(279498288)) ^ -279489384), meseFine);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(430860933 ^ 430833919), EncodedStrings.Get(unchecked(367050433 + -565763281) ^ -198736712), prognosiNormale.DataFinePrognosi.Value.Year.ToString());
                             }
                         }
                         else if (certificato.DatiCertificato.Prognosi is Inail.Resources.PrognosiRiservata)
@@ -447,14 +446,14 @@ namespace Inail.Stampa
                                 {
                                     giornoInizioRiservata = giornoInizioRiservata.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708924138), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588784653), giornoInizioRiservata);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1708947196 ^ -1708924138), EncodedStrings.Get(588792133 ^ 588784653), giornoInizioRiservata);
                                 string meseInizioRiservata = prognosiRiservata.DataInizioPrognosi.Value.Month.ToString();
                                 if (meseInizioRiservata.Length < 2)
                                 {
                                     meseInizioRiservata = meseInizioRiservata.PadLeft(2, '0');
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1080495136 >> 4 ^ -67508972), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1319781555 ^ 1319772667), meseInizioRiservata);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23225749), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1647562071 ^ 1827790482 ^ -247625357), prognosiRiservata.DataInizioPrognosi.Value.Year.ToString());
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1080495136 >> 4 ^ -67508972), EncodedStrings.Get(1319781555 ^ 1319772667), meseInizioRiservata);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1485040318 >> 6 ^ -23225749), EncodedStrings.Get(-1647562071 ^ 1827790482 ^ -247625357), prognosiRiservata.DataInizioPrognosi.Value.Year.ToString());
                             }
                         }
                     }
@@ -464,14 +463,14 @@ namespace Inail.Stampa
                         // below; the lookup is still made, so any exception it throws still aborts
                         // the build.
                         millewin.DecodificaComuneDaCatastale(millewin.DecodificaCatastaleDaIstat(certificato.DatiCertificato.NomeComune));
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057633520), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1483407124 ^ -1483381340), certificato.DatiCertificato.NomeComune);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861380929), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2007577491 ^ -2007586341), certificato.DatiCertificato.NomeComune);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1057644132 ^ -1057633520), EncodedStrings.Get(-1483407124 ^ -1483381340), certificato.DatiCertificato.NomeComune);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-832593070 ^ 49780577 ^ -861380929), EncodedStrings.Get(-2007577491 ^ -2007586341), certificato.DatiCertificato.NomeComune);
                     }
                     else if (!string.IsNullOrEmpty(certificato.DatiCertificato.CodiceIstat))
                     {
                         string comuneCertificato = millewin.DecodificaComuneDaCatastale(millewin.DecodificaCatastaleDaIstat(certificato.DatiCertificato.CodiceIstat));
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(259999758 ^ 259990146), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(2113433273 + -393885680) ^ 1719554945), comuneCertificato);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1197371105 ^ 1197343853), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-812243840)) ^ 812236342), comuneCertificato);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(259999758 ^ 259990146), EncodedStrings.Get(unchecked(2113433273 + -393885680) ^ 1719554945), comuneCertificato);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(1197371105 ^ 1197343853), EncodedStrings.Get(unchecked(-(-812243840)) ^ 812236342), comuneCertificato);
                     }
                     // The issue date is written into three separate date groups on the form, each
                     // with day, month and year, using the same padded values.
@@ -482,43 +481,43 @@ namespace Inail.Stampa
                         {
                             giornoRilascio = giornoRilascio.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(93262391 + 293159707 ^ 386416628), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1813657548 - 2139720287 ^ -326055899), giornoRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(93262391 + 293159707 ^ 386416628), EncodedStrings.Get(1813657548 - 2139720287 ^ -326055899), giornoRilascio);
                         string meseRilascio = certificato.DatiCertificato.DataRilascio_perPDF.Value.Month.ToString();
                         if (meseRilascio.Length < 2)
                         {
                             meseRilascio = meseRilascio.PadLeft(2, '0');
                         }
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303582762), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-1239446243)) ^ 1239422891), meseRilascio);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1823552193 ^ -1823561755), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1990645869 ^ -1990638885), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587190673), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(467226095 ^ 467216473), giornoRilascio);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1210851219 >> 6 ^ -18930365), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-373317712 - -509743714) ^ 136435620), meseRilascio);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(467226095 ^ 467216181), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(482670205 - -953662923) ^ 1436340734), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-2069375963 - -1935138376) ^ -134227809), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004130203), giornoRilascio);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(312421320 ^ 312426704), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349405807), meseRilascio);
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(499998916 >> 2 ^ 124990219), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(927181633 - -1253482674) ^ -2114310469), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(1773563485 << 3 ^ 1303582762), EncodedStrings.Get(unchecked(-(-1239446243)) ^ 1239422891), meseRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1823552193 ^ -1823561755), EncodedStrings.Get(-1990645869 ^ -1990638885), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-(587184951)) ^ -587190673), EncodedStrings.Get(467226095 ^ 467216473), giornoRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(-1210851219 >> 6 ^ -18930365), EncodedStrings.Get(unchecked(-373317712 - -509743714) ^ 136435620), meseRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(467226095 ^ 467216181), EncodedStrings.Get(unchecked(482670205 - -953662923) ^ 1436340734), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-2069375963 - -1935138376) ^ -134227809), EncodedStrings.Get(2004155603 ^ 2004130203), giornoRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(312421320 ^ 312426704), EncodedStrings.Get(-349431591 ^ -349405807), meseRilascio);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(499998916 >> 2 ^ 124990219), EncodedStrings.Get(unchecked(927181633 - -1253482674) ^ -2114310469), certificato.DatiCertificato.DataRilascio_perPDF.Value.Year.ToString());
                     }
                     if (!string.IsNullOrEmpty(certificato.DatiCertificato.EsameObiettivo))
                     {
                         if (certificato.DatiCertificato.EsameObiettivo.Length > 90)
                         {
                             string esame1 = certificato.DatiCertificato.EsameObiettivo.Substring(0, 90);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578486146), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~1791830968 ^ -1791839759), esame1);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(1578476254 ^ 1578486146), EncodedStrings.Get(~1791830968 ^ -1791839759), esame1);
                             string esame2 = certificato.DatiCertificato.EsameObiettivo.Substring(90);
                             if (esame2.Length > 90)
                             {
                                 string esame3 = esame2.Substring(90);
                                 esame2 = esame2.Substring(0, 90);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(560339628 - -322377134) ^ 882727720), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(901272117 ^ -1227550569 ^ -2089998572), esame2);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23225379), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-277666797 - -125068279) ^ -152572484), esame3);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882727720), EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089998572), esame2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1485040318 >> 6 ^ -23225379), EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152572484), esame3);
                             }
                             else
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-277666797 - -125068279) ^ -152575112), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-904910819 - 1754836113) ^ 1635196474), esame2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152575112), EncodedStrings.Get(unchecked(-904910819 - 1754836113) ^ 1635196474), esame2);
                             }
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1611022285 ^ -1611027601), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-2108327866 ^ -2108350992), certificato.DatiCertificato.EsameObiettivo);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1611022285 ^ -1611027601), EncodedStrings.Get(-2108327866 ^ -2108350992), certificato.DatiCertificato.EsameObiettivo);
                         }
                     }
                     if (!string.IsNullOrEmpty(certificato.DatiCertificato.Diagnosi))
@@ -526,7 +525,7 @@ namespace Inail.Stampa
                         if (certificato.DatiCertificato.Diagnosi.Length > 90)
                         {
                             string diagnosi1 = certificato.DatiCertificato.Diagnosi.Substring(0, 90);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1483407124 ^ -1483380466), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1194187646 >> 2 ^ -298521450), diagnosi1);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1483407124 ^ -1483380466), EncodedStrings.Get(-1194187646 >> 2 ^ -298521450), diagnosi1);
                             string diagnosi2 = certificato.DatiCertificato.Diagnosi.Substring(90);
                             if (diagnosi2.Length > 90)
                             {
@@ -534,25 +533,25 @@ namespace Inail.Stampa
                                 diagnosi2 = diagnosi2.Substring(0, 90);
                                 unchecked
                                 {
-                                    AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(974366527 - -1370826352 ^ -1949785003), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(93262391 + 293159707 ^ 386412772), diagnosi2);
+                                    AggiungiElemento(modello, elemento, EncodedStrings.Get(974366527 - -1370826352 ^ -1949785003), EncodedStrings.Get(93262391 + 293159707 ^ 386412772), diagnosi2);
                                 }
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1016987997 >> 2 ^ -254274506), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(532158720 ^ 532184246), diagnosi3);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1016987997 >> 2 ^ -254274506), EncodedStrings.Get(532158720 ^ 532184246), diagnosi3);
                             }
                             else
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-240314055 ^ 1837376972 ^ -1675012849), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1397984156 << 1 ^ -1498975602), diagnosi2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675012849), EncodedStrings.Get(1397984156 << 1 ^ -1498975602), diagnosi2);
                             }
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1358017868 ^ -1358027946), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1708947196 ^ -1708921678), certificato.DatiCertificato.Diagnosi);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1358017868 ^ -1358027946), EncodedStrings.Get(-1708947196 ^ -1708921678), certificato.DatiCertificato.Diagnosi);
                         }
                     }
                     if (certificato.DatiCertificato.InvaliditaRiconosciute.HasValue)
                     {
                         if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == Inail.Resources.SINOType.S)
                         {
-                            XmlNode nodoInvaliditaSi = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(999890695 ^ 1450785731 ^ 1843413502), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(107364292 >> 2 ^ 26864199), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(279498288)) ^ -279489402), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2004155603 ^ 2004129637));
+                            XmlNode nodoInvaliditaSi = TrovaNodo(modello, EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843413502), EncodedStrings.Get(107364292 >> 2 ^ 26864199), EncodedStrings.Get(unchecked(-(279498288)) ^ -279489402), EncodedStrings.Get(2004155603 ^ 2004129637));
                             if (nodoInvaliditaSi != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoInvaliditaSi, true));
@@ -560,7 +559,7 @@ namespace Inail.Stampa
                         }
                         else if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == Inail.Resources.SINOType.N)
                         {
-                            XmlNode nodoInvaliditaNo = unchecked(TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(2104414986 ^ 2104407600), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-42124564) ^ 42115234), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(586703026) ^ -586679784), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-726926219 ^ -1969419417 ^ 1580637382)));
+                            XmlNode nodoInvaliditaNo = unchecked(TrovaNodo(modello, EncodedStrings.Get(2104414986 ^ 2104407600), EncodedStrings.Get(-(-42124564) ^ 42115234), EncodedStrings.Get(-(586703026) ^ -586679784), EncodedStrings.Get(-726926219 ^ -1969419417 ^ 1580637382)));
                             if (nodoInvaliditaNo != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoInvaliditaNo, true));
@@ -573,7 +572,7 @@ namespace Inail.Stampa
                     if (certificato.DatiCertificato.Prognosi != null && certificato.DatiCertificato.Prognosi is Inail.Resources.PrognosiRiservata)
                     {
                         aggiungiNodoPredefinito = false;
-                        XmlNode nodoRiservata = unchecked(TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-800636571) ^ 800644001), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1773563485 << 3 ^ 1303582558), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1972803082 >> 1 ^ 986394195), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-812243840) ^ 812232818)));
+                        XmlNode nodoRiservata = unchecked(TrovaNodo(modello, EncodedStrings.Get(-(-800636571) ^ 800644001), EncodedStrings.Get(1773563485 << 3 ^ 1303582558), EncodedStrings.Get(1972803082 >> 1 ^ 986394195), EncodedStrings.Get(-(-812243840) ^ 812232818)));
                         if (nodoRiservata != null)
                         {
                             elemento.AppendChild(documento.ImportNode(nodoRiservata, true));
@@ -584,7 +583,7 @@ namespace Inail.Stampa
                         if (certificato.DatiCertificato.AutopsiaGiudiziaria.Value == Inail.Resources.SINOType.S)
                         {
                             aggiungiNodoPredefinito = false;
-                            XmlNode nodoAutopsia = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(43771092 >> 5 ^ 1358364), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(-685073991)) ^ 685048817), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(419771895 ^ 655536711 ^ 1041752806), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1372446475 << 3 ^ -1905355710));
+                            XmlNode nodoAutopsia = TrovaNodo(modello, EncodedStrings.Get(43771092 >> 5 ^ 1358364), EncodedStrings.Get(unchecked(-(-685073991)) ^ 685048817), EncodedStrings.Get(419771895 ^ 655536711 ^ 1041752806), EncodedStrings.Get(1372446475 << 3 ^ -1905355710));
                             if (nodoAutopsia != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoAutopsia, true));
@@ -593,7 +592,7 @@ namespace Inail.Stampa
                     }
                     if (aggiungiNodoPredefinito)
                     {
-                        XmlNode nodoPredefinito = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1766309268 ^ 1766316206), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057635286), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(467226095 ^ 467216569), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1485040318 >> 6 ^ -23225221));
+                        XmlNode nodoPredefinito = TrovaNodo(modello, EncodedStrings.Get(1766309268 ^ 1766316206), EncodedStrings.Get(-1057644132 ^ -1057635286), EncodedStrings.Get(467226095 ^ 467216569), EncodedStrings.Get(-1485040318 >> 6 ^ -23225221));
                         if (nodoPredefinito != null)
                         {
                             elemento.AppendChild(documento.ImportNode(nodoPredefinito, true));
@@ -605,7 +604,7 @@ namespace Inail.Stampa
                     if (certificato.DatiCertificato.Ricovero != null && certificato.DatiCertificato.Ricovero is Inail.Resources.StrutturaRicovero)
                     {
                         Inail.Resources.StrutturaRicovero struttura = (Inail.Resources.StrutturaRicovero)certificato.DatiCertificato.Ricovero;
-                        XmlNode nodoRicovero = unchecked(TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-346794250 - -1777770169 ^ 1430950037), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(93262391 + 293159707 ^ 386412772), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1057644132 ^ -1057635126), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-33263955 ^ -33291539)));
+                        XmlNode nodoRicovero = unchecked(TrovaNodo(modello, EncodedStrings.Get(-346794250 - -1777770169 ^ 1430950037), EncodedStrings.Get(93262391 + 293159707 ^ 386412772), EncodedStrings.Get(-1057644132 ^ -1057635126), EncodedStrings.Get(-33263955 ^ -33291539)));
                         if (nodoRicovero != null)
                         {
                             elemento.AppendChild(documento.ImportNode(nodoRicovero, true));
@@ -613,14 +612,14 @@ namespace Inail.Stampa
                         string ricovero = struttura.GetValue();
                         if (ricovero.Length > 92)
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1975941049 ^ 1021471825 ^ -1227126718), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1578476254 ^ 1578485608), ricovero.Substring(0, 92));
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-431832891 << 1 ^ -863638020), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587193985), ricovero.Substring(92));
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1975941049 ^ 1021471825 ^ -1227126718), EncodedStrings.Get(1578476254 ^ 1578485608), ricovero.Substring(0, 92));
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-431832891 << 1 ^ -863638020), EncodedStrings.Get(unchecked(-(587184951)) ^ -587193985), ricovero.Substring(92));
                         }
                         else
                         {
                             unchecked
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(560339628 - -322377134 ^ 882727950), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-(-748082346) ^ 748073244), ricovero);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(560339628 - -322377134 ^ 882727950), EncodedStrings.Get(-(-748082346) ^ 748073244), ricovero);
                             }
                         }
                     }
@@ -631,23 +630,23 @@ namespace Inail.Stampa
                         if (certificato.DatiCertificato.OsservazioniMedico.Length > 90)
                         {
                             string osservazioni1 = certificato.DatiCertificato.OsservazioniMedico.Substring(0, 90);
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(734186490 + 1864727989) ^ -1696062157), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422368603), osservazioni1);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(unchecked(734186490 + 1864727989) ^ -1696062157), EncodedStrings.Get(1689437110 >> 2 ^ 422368603), osservazioni1);
                             string osservazioni2 = certificato.DatiCertificato.OsservazioniMedico.Substring(90);
                             if (osservazioni2.Length > 90)
                             {
                                 string osservazioni3 = osservazioni2.Substring(90);
                                 osservazioni2 = osservazioni2.Substring(0, 90);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-349431591 ^ -349408237), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-2069375963 - -1935138376) ^ -134228005), osservazioni2);
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1975941049 ^ 1021471825 ^ -1227126546), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1647562071 ^ 1827790482 ^ -247625331), osservazioni3);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-349431591 ^ -349408237), EncodedStrings.Get(unchecked(-2069375963 - -1935138376) ^ -134228005), osservazioni2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(-1975941049 ^ 1021471825 ^ -1227126546), EncodedStrings.Get(-1647562071 ^ 1827790482 ^ -247625331), osservazioni3);
                             }
                             else
                             {
-                                AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1689437110 >> 2 ^ 422370343), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-(587184951)) ^ -587193985), osservazioni2);
+                                AggiungiElemento(modello, elemento, EncodedStrings.Get(1689437110 >> 2 ^ 422370343), EncodedStrings.Get(unchecked(-(587184951)) ^ -587193985), osservazioni2);
                             }
                         }
                         else
                         {
-                            AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1345954859 ^ -1345964215), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-2057678984 + 1492296217) ^ -565406681), certificato.DatiCertificato.OsservazioniMedico);
+                            AggiungiElemento(modello, elemento, EncodedStrings.Get(-1345954859 ^ -1345964215), EncodedStrings.Get(unchecked(-2057678984 + 1492296217) ^ -565406681), certificato.DatiCertificato.OsservazioniMedico);
                         }
                     }
                 }
@@ -655,24 +654,24 @@ namespace Inail.Stampa
                 {
                     if (!string.IsNullOrEmpty(certificato.Medico.CodiceFiscale))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~-587642196 ^ 587651189), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1564888834 ^ -1564879544), certificato.Medico.CodiceFiscale);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(~-587642196 ^ 587651189), EncodedStrings.Get(-1564888834 ^ -1564879544), certificato.Medico.CodiceFiscale);
                     }
                     // Surname and first name are joined with a separator into one field; when one
                     // part is null only the other part and the separator appear.
                     if (!string.IsNullOrEmpty(certificato.Medico.Cognome) || !string.IsNullOrEmpty(certificato.Medico.Nome))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933625436), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-832593070 ^ 49780577 ^ -861384315), certificato.Medico.Cognome + WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(~395484253 ^ -395506138) + certificato.Medico.Nome);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(1933616404 ^ 1933625436), EncodedStrings.Get(-832593070 ^ 49780577 ^ -861384315), certificato.Medico.Cognome + EncodedStrings.Get(~395484253 ^ -395506138) + certificato.Medico.Nome);
                     }
                 }
                 if (certificato.DatoreLavoro != null)
                 {
                     if (!string.IsNullOrEmpty(certificato.DatoreLavoro.RagioneSociale))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(588792133 ^ 588786895), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1933616404 ^ 1933623388), certificato.DatoreLavoro.RagioneSociale);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(588792133 ^ 588786895), EncodedStrings.Get(1933616404 ^ 1933623388), certificato.DatoreLavoro.RagioneSociale);
                     }
                     if (certificato.DatoreLavoro.Domicilio != null && !string.IsNullOrEmpty(certificato.DatoreLavoro.Domicilio.Indirizzo))
                     {
-                        AggiungiElemento(modello, elemento, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(682349199 << 6 ^ 720686708), WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(927181633 - -1253482674) ^ -2114310469), certificato.DatoreLavoro.Domicilio.Indirizzo);
+                        AggiungiElemento(modello, elemento, EncodedStrings.Get(682349199 << 6 ^ 720686708), EncodedStrings.Get(unchecked(927181633 - -1253482674) ^ -2114310469), certificato.DatoreLavoro.Domicilio.Indirizzo);
                     }
                 }
             }
@@ -692,7 +691,7 @@ namespace Inail.Stampa
             // with the expected name with the given text; nodes not found in the template are
             // silently skipped, so a missing template entry produces no output rather than an
             // error.
-            System.Xml.XmlNode nodo = TrovaNodo(modello, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(1051718504 ^ 1051694674), gruppo, WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-689962380 >> 4 ^ -43096719), valoreAttributo);
+            System.Xml.XmlNode nodo = TrovaNodo(modello, EncodedStrings.Get(1051718504 ^ 1051694674), gruppo, EncodedStrings.Get(-689962380 >> 4 ^ -43096719), valoreAttributo);
             if (nodo != null)
             {
                 if (nodo.ChildNodes.Count > 0)
@@ -701,7 +700,7 @@ namespace Inail.Stampa
                     // node with several such children gets the value written into each.
                     for (int i = 0; i < nodo.ChildNodes.Count; i++)
                     {
-                        if (nodo.ChildNodes[i].Name == WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(-1584985832 << 4 ^ 410057816))
+                        if (nodo.ChildNodes[i].Name == EncodedStrings.Get(-1584985832 << 4 ^ 410057816))
                         {
                             nodo.ChildNodes[i].InnerText = valore;
                         }
@@ -753,7 +752,7 @@ namespace Inail.Stampa
                     {
                         foreach (System.Xml.XmlAttribute attributoGruppo in candidato.Attributes)
                         {
-                            if (attributoGruppo.Name == WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(43771092 >> 5 ^ 1356494) && attributoGruppo.Value == valoreGruppo)
+                            if (attributoGruppo.Name == EncodedStrings.Get(43771092 >> 5 ^ 1356494) && attributoGruppo.Value == valoreGruppo)
                             {
                                 trovato = true;
                             }
@@ -791,7 +790,7 @@ namespace Inail.Stampa
         {
             // Builds the container that all template nodes for one certificate are appended to; it
             // uses documento, so documento must already be set.
-            return documento.CreateElement(WIMa0ulOnQ8Ic8YAgxN.uwFl1vOcK9(unchecked(-346794250 - -1777770169) ^ 1430952023));
+            return documento.CreateElement(EncodedStrings.Get(unchecked(-346794250 - -1777770169) ^ 1430952023));
         }
     }
 }
