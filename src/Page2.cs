@@ -39,7 +39,7 @@ namespace Inail
 		public Page2(string versione, MillebridgeLogic m, List<NazioneCittadinanza> liNazioni, IIdMw patientId)
 		{
 			RuntimeInit.Initialize();
-			this.InizializeComponent();
+			this.InitializeComponent();
 			this._versione = versione;
 			this._idMW = patientId;
 			this._ml = m;
@@ -287,8 +287,8 @@ namespace Inail
 			{
 				this._certificato.DatiCertificato.Prognosi = new PrognosiNormale
 				{
-					DataInizioPrognosi = new DateTime?(this.dtpDataInizioPrognosi.Value),
-					DataFinePrognosi = new DateTime?(this.dtpDataFinePrognosi.Value)
+					DataInizioPrognosi = this.dtpDataInizioPrognosi.Value,
+					DataFinePrognosi = this.dtpDataFinePrognosi.Value
 				};
 			}
 			else if (this.cmbPrognosi.SelectedIndex == 1)
@@ -296,7 +296,7 @@ namespace Inail
 				this._certificato.DatiCertificato.Prognosi = new PrognosiRiservata
 				{
 					PrognosiR = new SINOType?(SINOType.S),
-					DataInizioPrognosi = new DateTime?(this.dtpDataInizioPrognosi.Value)
+					DataInizioPrognosi = this.dtpDataInizioPrognosi.Value
 				};
 			}
 			else if (this.cmbPrognosi.SelectedIndex == 2)
@@ -488,7 +488,7 @@ namespace Inail
 		/// reverse of the order in which controls are added. So txtHeader, added last, sits at the
 		/// top, grDatiRiferimento is next, and grDatiCertificati sits below them.
 		/// </summary>
-		private void InizializeComponent()
+		private void InitializeComponent()
 		{
 			this.txtHeader = new TextBox();
 			this.grDatiRiferimento = new GroupBox();

@@ -112,12 +112,12 @@ namespace Inail
 		/// </summary>
 		public bool Save(bool boCheckMandatory)
 		{
-			_cert.Evento.DataEvento = new DateTime?(dateDataEvento.Value);
+			_cert.Evento.DataEvento = dateDataEvento.Value;
 			if (dtpDataAbbandonoLavoro.Checked)
 			{
 				// Keeps only the day part of the leave date; the time goes into
 				// OraAbbandonoLavoro.
-				_cert.Evento.DataAbbandonoLavoro = new DateTime?(new DateTime(dtpDataAbbandonoLavoro.Value.Year, dtpDataAbbandonoLavoro.Value.Month, dtpDataAbbandonoLavoro.Value.Day));
+				_cert.Evento.DataAbbandonoLavoro = new DateTime(dtpDataAbbandonoLavoro.Value.Year, dtpDataAbbandonoLavoro.Value.Month, dtpDataAbbandonoLavoro.Value.Day);
 			}
 			else
 			{
@@ -131,9 +131,9 @@ namespace Inail
 				// warning is logged and the previous OraAbbandonoLavoro stays in place.
 				if (dtpDataAbbandonoLavoro.Checked && txtOrarioAbbandonoL.Text.Length > 0)
 				{
-					string text = txtOrarioAbbandonoL.Text.Substring(0, 2);
-					string text2 = txtOrarioAbbandonoL.Text.Substring(3, 2);
-					_cert.Evento.OraAbbandonoLavoro = new DateTime?(new DateTime(dtpDataAbbandonoLavoro.Value.Year, dtpDataAbbandonoLavoro.Value.Month, dtpDataAbbandonoLavoro.Value.Day, Convert.ToInt32(text), Convert.ToInt32(text2), 0));
+					string hour = txtOrarioAbbandonoL.Text.Substring(0, 2);
+					string minute = txtOrarioAbbandonoL.Text.Substring(3, 2);
+					_cert.Evento.OraAbbandonoLavoro = new DateTime(dtpDataAbbandonoLavoro.Value.Year, dtpDataAbbandonoLavoro.Value.Month, dtpDataAbbandonoLavoro.Value.Day, Convert.ToInt32(hour), Convert.ToInt32(minute), 0);
 				}
 			}
 			catch (Exception ex)
@@ -254,12 +254,12 @@ namespace Inail
 		{
 			try
 			{
-				int num = text.IndexOf(":");
-				if (num <= 0)
+				int index = text.IndexOf(":");
+				if (index <= 0)
 				{
-					num = text.IndexOf(".");
+					index = text.IndexOf(".");
 				}
-				return num;
+				return index;
 			}
 			catch
 			{
@@ -277,82 +277,82 @@ namespace Inail
 		{
 			TextBox textBox = sender as TextBox;
 			var pattern = "^([01]?[0-9]|2[0-3]):?(?:[0-5][0-9])$";
-			string text = "";
-			string text2 = "";
+			string ore = "";
+			string cen = "";
 			if (textBox != null && !string.IsNullOrEmpty(textBox.Text))
 			{
-				string text3 = textBox.Text;
+				string x = textBox.Text;
 				// Slicing errors on odd lengths are logged and the text is left as typed; the
 				// regex below then rejects it.
 				try
 				{
-					int num = checkIndexSeparatore(text3);
-					if (num > 0)
+					int n = checkIndexSeparatore(x);
+					if (n > 0)
 					{
-						if (num <= 2)
+						if (n <= 2)
 						{
-							text = text3.Substring(0, num);
-							if (text.Length < 2)
+							ore = x.Substring(0, n);
+							if (ore.Length < 2)
 							{
-								text = "0" + text;
+								ore = "0" + ore;
 							}
 							// Two or more digits after the separator: only the first two are kept
 							// as minutes.
-							if (text3.Length > num + 2)
+							if (x.Length > n + 2)
 							{
-								text2 = text3.Substring(num + 1, 2);
+								cen = x.Substring(n + 1, 2);
 							}
-							else if (text3.Length == num + 2)
+							else if (x.Length == n + 2)
 							{
-								text2 = "0" + text3.Substring(num + 1);
+								cen = "0" + x.Substring(n + 1);
 							}
 							else
 							{
 								// Nothing follows the separator, so the minutes become "00".
-								text2 = "00" + text3.Substring(num + 1);
+								cen = "00" + x.Substring(n + 1);
 							}
 						}
 						else
 						{
 							// A separator past index 2 keeps only the first two characters as
 							// hours.
-							text = text3.Substring(0, 2);
-							if (text3.Length > num + 2)
+							ore = x.Substring(0, 2);
+							if (x.Length > n + 2)
 							{
-								text2 = text3.Substring(num + 1, 2);
+								cen = x.Substring(n + 1, 2);
 							}
 							else
 							{
-								text2 = "0" + text3.Substring(num + 1);
+								cen = "0" + x.Substring(n + 1);
 							}
 						}
-						textBox.Text = text + ":" + text2;
+						textBox.Text = ore + ":" + cen;
 					}
 					else
 					{
 						// No separator: 1-2 digits are hours only, 3 digits are "HH" plus one
 						// minute digit, 4-5 digits are "HHmm".
-						if (text3.Length == 1)
+						if (x.Length == 1)
 						{
-							text = "0" + text3;
-							text2 = "00";
+							ore = "0" + x;
+							cen = "00";
 						}
-						else if (text3.Length == 2)
+						else if (x.Length == 2)
 						{
-							text = text3;
-							text2 = "00";
+							ore = x;
+							cen = "00";
 						}
-						else if (text3.Length == 3)
+						else if (x.Length == 3)
 						{
-							text = text3.Substring(0, 2);
-							text2 = "0" + text3.Substring(2);
+							ore = x.Substring(0, 2);
+							cen = "0" + x.Substring(2);
 						}
-						else if (text3.Length == 5 || text3.Length == 4)
+						else if (x.Length == 5 || x.Length == 4)
 						{
-							text = text3.Substring(0, 2);
-							text2 = text3.Substring(2, 2);
+							ore = x.Substring(0, 2);
+							cen = x.Substring(2, 2);
 						}
-						textBox.Text = text + ":" + text2;
+						textBox.Text = ore + ":" + cen;
 					}
 				}
 				catch (Exception ex)
@@ -368,11 +368,11 @@ namespace Inail
 					textBox.Text = "";
 					return;
 				}
-				// text and text2 are the parts built above; the regex match guarantees they are
+				// ore and cen are the parts built above; the regex match guarantees they are
 				// digits.
-				int num2 = int.Parse(text);
-				int num3 = int.Parse(text2);
-				if (num2 < 0 || num2 > 24 || num3 < 0 || num3 >= 60)
+				int intore = int.Parse(ore);
+				int intcen = int.Parse(cen);
+				if (intore < 0 || intore > 24 || intcen < 0 || intcen >= 60)
 				{
 					MessageBox.Show("Attenzione, l'orario deve essere compreso tra 00:00 e 24:00");
 					e.Cancel = true;

@@ -81,11 +81,11 @@ namespace Inail
                         cmd.CommandType = System.Data.CommandType.Text;
                         // This reader has no using block; it is released when the connection is
                         // disposed.
-                        DbDataReader result1 = cmd.ExecuteReader();
+                        DbDataReader reader = cmd.ExecuteReader();
 
-                        while (result1.Read())
+                        while (reader.Read())
                         {
-                            result.Add(new Resources.NazioneCittadinanza(result1["BELFIORE"].ToString(), result1["FORMATO_BREVE"].ToString(), result1["DESCRIZIONE"].ToString(), result1["FORMATO_CITTADINANZA"].ToString()));
+                            result.Add(new Resources.NazioneCittadinanza(reader["BELFIORE"].ToString(), reader["FORMATO_BREVE"].ToString(), reader["DESCRIZIONE"].ToString(), reader["FORMATO_CITTADINANZA"].ToString()));
                         }
                     }
                     con.Close();
@@ -124,11 +124,11 @@ namespace Inail
                         cmd.Parameters.Add(param);
 
 
-                        using (DbDataReader result1 = cmd.ExecuteReader())
+                        using (DbDataReader reader = cmd.ExecuteReader())
                         {
-                            while (result1.Read())
+                            while (reader.Read())
                             {
-                                result.Add(new Resources.NazioneCittadinanza(result1["BELFIORE"].ToString(), result1["FORMATO_BREVE"].ToString(), result1["DESCRIZIONE"].ToString(), result1["FORMATO_CITTADINANZA"].ToString()));
+                                result.Add(new Resources.NazioneCittadinanza(reader["BELFIORE"].ToString(), reader["FORMATO_BREVE"].ToString(), reader["DESCRIZIONE"].ToString(), reader["FORMATO_CITTADINANZA"].ToString()));
                             }
                         }
                     }
@@ -168,16 +168,16 @@ namespace Inail
                         cmd.Parameters.Add(param);
 
 
-                        using (DbDataReader result1 = cmd.ExecuteReader())
+                        using (DbDataReader reader = cmd.ExecuteReader())
                         {
                             int rowCount = 0;
-                            while (result1.Read())
+                            while (reader.Read())
                             {
                                 rowCount++;
-                                string _istat=result1["ISTAT"].ToString();
+                                string _istat=reader["ISTAT"].ToString();
                                 // With one matching row this keeps that row; the loop still reads
                                 // every row so the count covers duplicates.
-                                result = new KeyValuePair<string, string>(result1["BELFIORE"].ToString(), _istat);
+                                result = new KeyValuePair<string, string>(reader["BELFIORE"].ToString(), _istat);
                             }
                             // An ambiguous name returns a pair of nulls, while no match returns
                             // the default pair; both have null Key and Value, so callers cannot
@@ -221,11 +221,11 @@ namespace Inail
                         cmd.Parameters.Add(param);
 
 
-                        using (DbDataReader result1 = cmd.ExecuteReader())
+                        using (DbDataReader reader = cmd.ExecuteReader())
                         {
-                            while (result1.Read())
+                            while (reader.Read())
                             {
-                                result.Add(result1["DESCRIPTION"].ToString());
+                                result.Add(reader["DESCRIPTION"].ToString());
                             }
                         }
                     }
@@ -265,13 +265,13 @@ namespace Inail
                         cmd.Parameters.Add(param);
 
 
-                        using (DbDataReader result1 = cmd.ExecuteReader())
+                        using (DbDataReader reader = cmd.ExecuteReader())
                         {
                             int rowCount = 0;
-                            while (result1.Read())
+                            while (reader.Read())
                             {
                                 rowCount++;
-                                result = result1["FORMATO_CITTADINANZA"].ToString();
+                                result = reader["FORMATO_CITTADINANZA"].ToString();
                             }
                             // More than one matching row is treated like no match: the caller gets
                             // an empty string in both cases.

@@ -42,15 +42,15 @@ namespace Inail
         /// </summary>
         /// <param name="CertificatoMedico">Sorgente Dati</param>        
         /// <returns>Certificato Medico Xml Document</returns>
-        public XmlDocument GetCertificatoMedicoXml(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        public XmlDocument GetCertificatoMedicoXml(CertificatoMedicoType CertificatoMedico)
         {
             // Creazione root element
-            System.Xml.XmlElement root = xmlDocument.CreateElement(EncodedStrings.Get(430860933 ^ 430840681));
+            XmlElement root = xmlDocument.CreateElement(EncodedStrings.Get(430860933 ^ 430840681));
             // The root gets a fixed attribute, and the single certificate element goes under it.
             root.SetAttribute(EncodedStrings.Get(1117368654 ^ 1117373276), EncodedStrings.Get(-1990645869 ^ -1990644491));
             // The whole certificate subtree is built before the root is attached to the document,
             // so the document never holds a half-built root.
-            System.Xml.XmlElement cert = GetCertificatoMedico(CertificatoMedico);
+            XmlElement cert = GetCertificatoMedico(CertificatoMedico);
             root.AppendChild(cert);
             xmlDocument.AppendChild(root);
             // The built tree is written out to text, illegal characters are stripped, and the text
@@ -112,9 +112,9 @@ namespace Inail
         /// event. Readers that depend on element order rely on it. Every part is appended even when
         /// it ends up empty.
         /// </summary>
-        private XmlElement GetCertificatoMedico(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetCertificatoMedico(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement cert = xmlDocument.CreateElement(EncodedStrings.Get(1773563485 << 3 ^ 1303576782));
+            XmlElement cert = xmlDocument.CreateElement(EncodedStrings.Get(1773563485 << 3 ^ 1303576782));
             cert.AppendChild(GetPartMedico(CertificatoMedico));
             cert.AppendChild(GetPartDatiCertificato(CertificatoMedico));
             cert.AppendChild(GetPartDatoreLavoro(CertificatoMedico));
@@ -126,11 +126,11 @@ namespace Inail
         /// <summary>
         /// Estrae dettaglio Medico
         /// </summary>
-        private XmlElement GetPartMedico(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartMedico(CertificatoMedicoType CertificatoMedico)
         {
             // Doctor data is written without null checks. CodiceFiscale, Cognome and Nome must all
             // be set, or ToUpper/Trim throw NullReferenceException.
-            System.Xml.XmlElement medico = xmlDocument.CreateElement(EncodedStrings.Get(-437575379 ^ -437562525));
+            XmlElement medico = xmlDocument.CreateElement(EncodedStrings.Get(-437575379 ^ -437562525));
 
             // The fiscal code is upper-cased with the current culture before writing, so
             // lower-case input produces the same output as upper-case input.
@@ -146,12 +146,12 @@ namespace Inail
         /// value, so an absent element means "not given". Fields written without a check must be
         /// non-null.
         /// </summary>
-        private XmlElement GetPartDatiCertificato(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartDatiCertificato(CertificatoMedicoType CertificatoMedico)
         {
             /*
              * Inizializza gli elementi di base
              */
-            System.Xml.XmlElement datiCert = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882721318));
+            XmlElement datiCert = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882721318));
 
             // The user certificate identifier is left out when the handler was created with this
             // specific resource identifier. For any other identifier it is required and must be
@@ -213,10 +213,10 @@ namespace Inail
             {
                 // A normal prognosis becomes a wrapper element whose start and end dates are each
                 // written only when set. If both are missing, the wrapper is written empty.
-                if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(Inail.Resources.PrognosiNormale))
+                if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(PrognosiNormale))
                 {
-                    System.Xml.XmlElement prognosiNormaleEl = xmlDocument.CreateElement(EncodedStrings.Get(-1511246074 ^ -1511242884));
-                    Inail.Resources.PrognosiNormale prognosi = (Inail.Resources.PrognosiNormale)CertificatoMedico.DatiCertificato.Prognosi;
+                    XmlElement prognosiNormaleEl = xmlDocument.CreateElement(EncodedStrings.Get(-1511246074 ^ -1511242884));
+                    PrognosiNormale prognosi = (PrognosiNormale)CertificatoMedico.DatiCertificato.Prognosi;
 
                     if (prognosi.DataInizioPrognosi != null)
                         prognosiNormaleEl.AppendChild(CreateXmlNode(EncodedStrings.Get(-1401119868 >> 1 ^ -700565154), prognosi.DataInizioPrognosi.Value.ToString(EncodedStrings.Get(-1483407124 ^ -1483377666))));
@@ -226,12 +226,12 @@ namespace Inail
 
                     datiCert.AppendChild(prognosiNormaleEl);
                 }
-                else if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(Inail.Resources.PrognosiRiservata))
+                else if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(PrognosiRiservata))
                 {
                     // A reserved prognosis always writes its flag, so PrognosiR must have a value
                     // or .Value throws InvalidOperationException. The start date is optional.
-                    System.Xml.XmlElement prognosiRiservataEl = xmlDocument.CreateElement(EncodedStrings.Get(-1401119868 >> 1 ^ -700565206));
-                    Inail.Resources.PrognosiRiservata prognosi = (Inail.Resources.PrognosiRiservata)CertificatoMedico.DatiCertificato.Prognosi;
+                    XmlElement prognosiRiservataEl = xmlDocument.CreateElement(EncodedStrings.Get(-1401119868 >> 1 ^ -700565206));
+                    PrognosiRiservata prognosi = (PrognosiRiservata)CertificatoMedico.DatiCertificato.Prognosi;
 
                     prognosiRiservataEl.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(587184951)) ^ -587189817), prognosi.PrognosiR.Value.ToString()));
                     if (prognosi.DataInizioPrognosi != null)
@@ -239,7 +239,7 @@ namespace Inail
 
                     datiCert.AppendChild(prognosiRiservataEl);
                 }
-                else if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(Inail.Resources.AssenzaPrognosi))
+                else if (CertificatoMedico.DatiCertificato.Prognosi.GetType() == typeof(AssenzaPrognosi))
                 {
                     // A missing prognosis is written as one element holding a fixed marker value.
                     // The reader detects this same marker to rebuild an AssenzaPrognosi.
@@ -269,11 +269,11 @@ namespace Inail
             // Tratta Ricovero
             if (CertificatoMedico.DatiCertificato.Ricovero != null)
             {
-                if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(Inail.Resources.Ricoverato))
+                if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(Ricoverato))
                 {
                     datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(~227839422 ^ -227866715), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
                 }
-                else if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(Inail.Resources.StrutturaRicovero))
+                else if (CertificatoMedico.DatiCertificato.Ricovero.GetType() == typeof(StrutturaRicovero))
                 {
                     datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-1016987997 >> 2 ^ -254277036), CertificatoMedico.DatiCertificato.Ricovero.GetValue()));
                 }
@@ -286,11 +286,11 @@ namespace Inail
         /// The employer element is always written. The address sub-element is added only when at
         /// least one of its fields is filled.
         /// </summary>
-        private XmlElement GetPartDatoreLavoro(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartDatoreLavoro(CertificatoMedicoType CertificatoMedico)
         {
             // DatoreLavoro itself and its Domicilio must not be null, because their members are
             // read without checks.
-            System.Xml.XmlElement datoreLavoro = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667629));
+            XmlElement datoreLavoro = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667629));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.RagioneSociale))
                 datoreLavoro.AppendChild(CreateXmlNode(EncodedStrings.Get(2004155603 ^ 2004126445), CertificatoMedico.DatoreLavoro.RagioneSociale));
@@ -309,9 +309,9 @@ namespace Inail
         /// Returns null instead of an empty element, so the employer block carries no empty address
         /// when every address field is null or empty.
         /// </summary>
-        private XmlElement GetPartDatoreLavoroDomicilio(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartDatoreLavoroDomicilio(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilio = xmlDocument.CreateElement(EncodedStrings.Get(~227839422 ^ -227867455));
+            XmlElement domicilio = xmlDocument.CreateElement(EncodedStrings.Get(~227839422 ^ -227867455));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.DatoreLavoro.Domicilio.Indirizzo))
                 domicilio.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-445018740)) ^ 445010122), CertificatoMedico.DatoreLavoro.Domicilio.Indirizzo));
@@ -340,9 +340,9 @@ namespace Inail
         /// domicile, care domicile. The domicile blocks may be empty elements when none of their
         /// fields are set.
         /// </summary>
-        private XmlElement GetPartLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratore(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement lavoratore = xmlDocument.CreateElement(EncodedStrings.Get(1319781555 ^ 1319788113));
+            XmlElement lavoratore = xmlDocument.CreateElement(EncodedStrings.Get(1319781555 ^ 1319788113));
 
             lavoratore.AppendChild(GetPartLavoratoreAnagrafica(CertificatoMedico));
             lavoratore.AppendChild(GetPartLavoratoreResidenzaLavoratore(CertificatoMedico));
@@ -356,9 +356,9 @@ namespace Inail
         /// Fiscal code, surname, first name and citizenship are required and written without
         /// checks. Sex and birth date are optional.
         /// </summary>
-        private XmlElement GetPartLavoratoreAnagrafica(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreAnagrafica(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement anagrafica = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882722538));
+            XmlElement anagrafica = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(560339628 - -322377134) ^ 882722538));
 
             anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(184891842 ^ 184896412), CertificatoMedico.Lavoratore.Anagrafica.CodiceFiscale));
             anagrafica.AppendChild(CreateXmlNode(EncodedStrings.Get(259999758 ^ 260003150), CertificatoMedico.Lavoratore.Anagrafica.Cognome));
@@ -389,9 +389,9 @@ namespace Inail
         /// Only the country is required. The ISTAT code and the foreign municipality are written
         /// only when filled in.
         /// </summary>
-        private XmlElement GetPartLavoratoreAnagraficaDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreAnagraficaDatiComunali(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667555));
+            XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(2083670159 ^ 2083667555));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT))
                 datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT));
@@ -408,9 +408,9 @@ namespace Inail
         /// In the residence block, address, postcode and house number are required and written
         /// without checks. Only the ASL code is optional.
         /// </summary>
-        private XmlElement GetPartLavoratoreResidenzaLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreResidenzaLavoratore(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement residenzaLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(93262391 + 293159707) ^ 386409078));
+            XmlElement residenzaLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(93262391 + 293159707) ^ 386409078));
 
             residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-726926219 ^ -1969419417 ^ 1580651948), CertificatoMedico.Lavoratore.ResidenzaLavoratore.Indirizzo));
             residenzaLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(-2007577491 ^ -2007581957), CertificatoMedico.Lavoratore.ResidenzaLavoratore.CAP));
@@ -432,9 +432,9 @@ namespace Inail
         /// filled in, because Nazione is required inside that block. DatiComunali itself must not
         /// be null.
         /// </summary>
-        private XmlElement GetPartLavoratoreDomicilioLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreDomicilioLavoratore(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilioLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-43087195 ^ -43057685));
+            XmlElement domicilioLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-43087195 ^ -43057685));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.Indirizzo))
                 domicilioLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(901272117 ^ -1227550569 ^ -2089983972), CertificatoMedico.Lavoratore.DomicilioLavoratore.Indirizzo));
@@ -463,9 +463,9 @@ namespace Inail
         /// This follows the same rules as the worker domicile, plus the optional "presso" field at
         /// the end.
         /// </summary>
-        private XmlElement GetPartLavoratoreDomicilioCureLavoratore(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreDomicilioCureLavoratore(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement domicilioCureLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-1584985832 << 4 ^ 410052344));
+            XmlElement domicilioCureLavoratore = xmlDocument.CreateElement(EncodedStrings.Get(-1584985832 << 4 ^ 410052344));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Indirizzo))
                 domicilioCureLavoratore.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(1951941320 + -1445529219) ^ 506404603), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.Indirizzo));
@@ -492,9 +492,9 @@ namespace Inail
         /// Each number sub-element is added only when its builder returns one. An object with no
         /// numbers produces an empty contacts element.
         /// </summary>
-        private XmlElement GetPartLavoratoreDomicilioLavoratoreRecapitoTelefonico(Inail.Resources.RecapitiTelefoniciType recapitiTelefonici)
+        private XmlElement GetPartLavoratoreDomicilioLavoratoreRecapitoTelefonico(RecapitiTelefoniciType recapitiTelefonici)
         {
-            System.Xml.XmlElement recapitiTelefoniciEl = xmlDocument.CreateElement(EncodedStrings.Get(69540715 ^ 69561537));
+            XmlElement recapitiTelefoniciEl = xmlDocument.CreateElement(EncodedStrings.Get(69540715 ^ 69561537));
 
             XmlElement telefonoEl = getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoTelefono(recapitiTelefonici);
             if (telefonoEl != null)
@@ -511,13 +511,13 @@ namespace Inail
         /// Only the number decides whether the element is written. When the number is present, the
         /// international prefix is written as well and must be non-null, because it is trimmed.
         /// </summary>
-        private XmlElement getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoTelefono(Inail.Resources.RecapitiTelefoniciType recapitiTelefonici)
+        private XmlElement getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoTelefono(RecapitiTelefoniciType recapitiTelefonici)
         {
             // Se valore telefono non valorizzato esce e non aggiunge l'elemento
             if (string.IsNullOrEmpty(recapitiTelefonici.Telefono.Numero))
                 return null;
 
-            System.Xml.XmlElement telefonoEl = xmlDocument.CreateElement(EncodedStrings.Get(312421320 ^ 312412762));
+            XmlElement telefonoEl = xmlDocument.CreateElement(EncodedStrings.Get(312421320 ^ 312412762));
             telefonoEl.AppendChild(CreateXmlNode(EncodedStrings.Get(-1210851219 >> 6 ^ -18925485), recapitiTelefonici.Telefono.PrefissoInternazionale));
             telefonoEl.AppendChild(CreateXmlNode(EncodedStrings.Get(1051718504 ^ 1051691882), recapitiTelefonici.Telefono.Numero));
 
@@ -528,13 +528,13 @@ namespace Inail
         /// This follows the same rule as the landline: the number decides, and the prefix must then
         /// be non-null.
         /// </summary>
-        private XmlElement getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoCellulare(Inail.Resources.RecapitiTelefoniciType recapitiTelefonici)
+        private XmlElement getPartLavoratoreDomicilioLavoratoreRecapitoTelefonicoCellulare(RecapitiTelefoniciType recapitiTelefonici)
         {
             // Se valore cellulare non valorizzato esce e non aggiunge l'elemento
             if (string.IsNullOrEmpty(recapitiTelefonici.Cellulare.Numero))
                 return null;
 
-            System.Xml.XmlElement cellulareEl = xmlDocument.CreateElement(EncodedStrings.Get(207311873 ^ 207320343));
+            XmlElement cellulareEl = xmlDocument.CreateElement(EncodedStrings.Get(207311873 ^ 207320343));
             cellulareEl.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(-1974503039)) ^ 1974530477), recapitiTelefonici.Cellulare.PrefissoInternazionale));
             cellulareEl.AppendChild(CreateXmlNode(EncodedStrings.Get(790506192 ^ 790516434), recapitiTelefonici.Cellulare.Numero));
 
@@ -545,9 +545,9 @@ namespace Inail
         /// There are three near-identical municipal-data builders because each one reads a
         /// different address of the worker.
         /// </summary>
-        private XmlElement GetPartLavoratoreResidenzaLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreResidenzaLavoratoreDatiComunali(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(-(-214869386)) ^ 214881126));
+            XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(unchecked(-(-214869386)) ^ 214881126));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT))
                 datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-(279498288)) ^ -279493840), CertificatoMedico.Lavoratore.ResidenzaLavoratore.DatiComunali.CodiceISTAT));
@@ -560,9 +560,9 @@ namespace Inail
             return datiComunali;
         }
 
-        private XmlElement GetPartLavoratoreDomicilioLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreDomicilioLavoratoreDatiComunali(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(790506192 ^ 790518844));
+            XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(790506192 ^ 790518844));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT))
                 datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(-1708947196 ^ -1708917788), CertificatoMedico.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT));
@@ -575,9 +575,9 @@ namespace Inail
             return datiComunali;
         }
 
-        private XmlElement GetPartLavoratoreDomicilioCureLavoratoreDatiComunali(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartLavoratoreDomicilioCureLavoratoreDatiComunali(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(-1210851219 >> 6 ^ -18925203));
+            XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(-1210851219 >> 6 ^ -18925203));
 
             if (!string.IsNullOrEmpty(CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT))
                 datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-904910819 - 1754836113) ^ 1635191148), CertificatoMedico.Lavoratore.DomicilioCureLavoratore.DatiComunali.CodiceISTAT));
@@ -595,9 +595,9 @@ namespace Inail
         /// must be non-null. The municipal-data block is always written, and its Nazione is
         /// required.
         /// </summary>
-        private XmlElement GetPartEvento(Inail.Resources.CertificatoMedicoType CertificatoMedico)
+        private XmlElement GetPartEvento(CertificatoMedicoType CertificatoMedico)
         {
-            System.Xml.XmlElement evento = xmlDocument.CreateElement(EncodedStrings.Get(2004155603 ^ 2004142831));
+            XmlElement evento = xmlDocument.CreateElement(EncodedStrings.Get(2004155603 ^ 2004142831));
 
             if (CertificatoMedico.Evento.DataEvento != null)
                 evento.AppendChild(CreateXmlNode(EncodedStrings.Get(-435017021 ^ -435006767), CertificatoMedico.Evento.DataEvento.Value.ToString(EncodedStrings.Get(840470662 ^ 840491924))));
@@ -611,7 +611,7 @@ namespace Inail
 
             // Unlike the worker addresses, this municipal-data block is built inline and appended
             // even when only Nazione is present.
-            System.Xml.XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(1933616404 ^ 1933628408));
+            XmlElement datiComunali = xmlDocument.CreateElement(EncodedStrings.Get(1933616404 ^ 1933628408));
             if (!string.IsNullOrEmpty(CertificatoMedico.Evento.DatiComunali.CodiceISTAT))
                 datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023822237), CertificatoMedico.Evento.DatiComunali.CodiceISTAT));
             datiComunali.AppendChild(CreateXmlNode(EncodedStrings.Get(unchecked(-1831667770 + -192174403) ^ -2023848645), CertificatoMedico.Evento.DatiComunali.Nazione));
@@ -650,7 +650,7 @@ namespace Inail
         /// <param name="textNode">Testo del nodo</param>
         private XmlNode CreateXmlNode(string name, string textNode)
         {
-            System.Xml.XmlElement newElement;
+            XmlElement newElement;
             newElement = this.xmlDocument.CreateElement(name);
             newElement.InnerText = textNode.Trim();
             return newElement;
@@ -665,9 +665,9 @@ namespace Inail
         /// </summary>
         /// <param name="xmlSource">File XML sorgente</param>
         /// <returns>Lista di Certificati Medici</returns>
-        public List<Inail.Resources.CertificatoMedicoType> GetCertificatiMediciFromXml(string xmlSource)
+        public List<CertificatoMedicoType> GetCertificatiMediciFromXml(string xmlSource)
         {
-            List<Inail.Resources.CertificatoMedicoType> lstCertificatoMedico = new List<Inail.Resources.CertificatoMedicoType>();
+            List<CertificatoMedicoType> lstCertificatoMedico = new List<CertificatoMedicoType>();
 
             XmlDocument doc = new XmlDocument();
             // With no resolver, DTDs and external entities named in the file are not fetched from
@@ -688,7 +688,7 @@ namespace Inail
             {
                 // Medico, DatiCertificato and the other sub-objects are written to right after
                 // construction, so the constructor has to create them.
-                Inail.Resources.CertificatoMedicoType certificatoMedicoType = new Inail.Resources.CertificatoMedicoType();
+                CertificatoMedicoType certificatoMedicoType = new CertificatoMedicoType();
 
                 #region PARTE MEDICO
 
@@ -724,7 +724,7 @@ namespace Inail
                 // prognosis at all.
                 if (DatiCertificatoPrognosiInizio != null && DatiCertificatoPrognosiFine != null)
                 {
-                    Inail.Resources.PrognosiNormale prognosi = new Inail.Resources.PrognosiNormale();
+                    PrognosiNormale prognosi = new PrognosiNormale();
                     prognosi.DataInizioPrognosi = DatiCertificatoPrognosiInizio;
                     prognosi.DataFinePrognosi = DatiCertificatoPrognosiFine;
                     certificatoMedicoType.DatiCertificato.Prognosi = prognosi;
@@ -738,7 +738,7 @@ namespace Inail
                     // element is missing or has an unknown value.
                     if (DatiCertificatoPrognosiInizio != null)
                     {
-                        Inail.Resources.PrognosiRiservata prognosi = new Inail.Resources.PrognosiRiservata();
+                        PrognosiRiservata prognosi = new PrognosiRiservata();
                         prognosi.PrognosiR = ConvertToSINOType(GetNodeValue(nodeCert, EncodedStrings.Get(440695248 ^ 440666060), NS));
                         prognosi.DataInizioPrognosi = DatiCertificatoPrognosiInizio;
                         certificatoMedicoType.DatiCertificato.Prognosi = prognosi;
@@ -748,7 +748,7 @@ namespace Inail
                     {
                         // A prognosis is recorded as absent only when the element holds exactly
                         // the marker that the writer emits. Otherwise Prognosi is left unset.
-                        certificatoMedicoType.DatiCertificato.Prognosi = new Inail.Resources.AssenzaPrognosi();
+                        certificatoMedicoType.DatiCertificato.Prognosi = new AssenzaPrognosi();
                     }
                 }
                 certificatoMedicoType.DatiCertificato.Prescrizioni = GetNodeValue(nodeCert, EncodedStrings.Get(~1105937636 ^ -1105934941), NS);
@@ -766,12 +766,12 @@ namespace Inail
                     DatiCertificatoRicoveroOspedaliero = GetNodeValue(nodeCert, EncodedStrings.Get(-1485040318 >> 6 ^ -23236575), NS);
                     if (!string.IsNullOrEmpty(DatiCertificatoRicoveroOspedaliero))
                     {
-                        certificatoMedicoType.DatiCertificato.Ricovero = new Inail.Resources.StrutturaRicovero(DatiCertificatoRicoveroOspedaliero);
+                        certificatoMedicoType.DatiCertificato.Ricovero = new StrutturaRicovero(DatiCertificatoRicoveroOspedaliero);
                     }
                 }
                 else
                 {
-                    certificatoMedicoType.DatiCertificato.Ricovero = new Inail.Resources.Ricoverato();
+                    certificatoMedicoType.DatiCertificato.Ricovero = new Ricoverato();
                 }
 
                 #endregion
@@ -780,7 +780,7 @@ namespace Inail
 
                 certificatoMedicoType.DatoreLavoro.RagioneSociale = GetNodeValue(nodeCert, EncodedStrings.Get(-1832893736 ^ -1832861086), NS);
                 // A new address object is always assigned, even when every field read is null.
-                Inail.Resources.DomicilioType datoreLavoroDomicilio = new Inail.Resources.DomicilioType();
+                DomicilioType datoreLavoroDomicilio = new DomicilioType();
                 datoreLavoroDomicilio.Indirizzo = GetNodeValue(nodeCert, EncodedStrings.Get(unchecked(-370656782 - 1937122488) ^ 1987220942), NS);
                 datoreLavoroDomicilio.Cap = GetNodeValue(nodeCert, EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843439100), NS);
                 datoreLavoroDomicilio.CodiceISTAT = GetNodeValue(nodeCert, EncodedStrings.Get(-2108327866 ^ -2108294858), NS);
@@ -832,7 +832,7 @@ namespace Inail
                     !string.IsNullOrEmpty(recapitiTelNumCell) ||
                     !string.IsNullOrEmpty(recapitiTelNumTel))
                 {
-                    Inail.Resources.RecapitiTelefoniciType recapitiTelefonici = new Inail.Resources.RecapitiTelefoniciType();
+                    RecapitiTelefoniciType recapitiTelefonici = new RecapitiTelefoniciType();
                     recapitiTelefonici.Cellulare.PrefissoInternazionale = recapitiTelPrefIntCell;
                     recapitiTelefonici.Cellulare.Numero = recapitiTelNumCell;
                     recapitiTelefonici.Telefono.PrefissoInternazionale = recapitiTelPrefIntTel;
@@ -916,7 +916,7 @@ namespace Inail
         /// </summary>
         private string GetNodeValue(XmlNode nodePar, string xmlPath, XmlNamespaceManager NS)
         {
-            System.Xml.XmlNode nodeToSelect = nodePar.SelectSingleNode(xmlPath, NS);
+            XmlNode nodeToSelect = nodePar.SelectSingleNode(xmlPath, NS);
             if (nodeToSelect != null)
             {
                 if (!String.IsNullOrEmpty(nodeToSelect.InnerText))
@@ -1013,19 +1013,19 @@ namespace Inail
         /// Converte una Stringa in un SINOType
         /// </summary>
         /// <returns>SINOType?</returns>
-        private Inail.Resources.SINOType? ConvertToSINOType(string strWl)
+        private SINOType? ConvertToSINOType(string strWl)
         {
-            Inail.Resources.SINOType? result;
+            SINOType? result;
             result = null;
             if (!String.IsNullOrEmpty(strWl))
             {
                 if (strWl == EncodedStrings.Get(-431832891 << 1 ^ -863650364))
                 {
-                    result = Inail.Resources.SINOType.S;
+                    result = SINOType.S;
                 }
                 else if (strWl == EncodedStrings.Get(-1622489058 ^ 1244101390 ^ -714268358))
                 {
-                    result = Inail.Resources.SINOType.N;
+                    result = SINOType.N;
                 }
             }
             return result;
@@ -1035,35 +1035,35 @@ namespace Inail
         /// Converte una Stringa in un PCDType
         /// </summary>
         /// <returns>PCDType?</returns>
-        private Inail.Resources.PCDType? ConvertToPCDType(string strPCD)
+        private PCDType? ConvertToPCDType(string strPCD)
         {
-            Inail.Resources.PCDType? result;
+            PCDType? result;
             result = null;
             if (!String.IsNullOrEmpty(strPCD))
             {
                 if (strPCD == EncodedStrings.Get(1972803082 >> 1 ^ 986437941))
                 {
-                    result = Inail.Resources.PCDType.P;
+                    result = PCDType.P;
                 }
                 else if (strPCD == EncodedStrings.Get(207311873 ^ 207341111))
                 {
-                    result = Inail.Resources.PCDType.C;
+                    result = PCDType.C;
                 }
                 else if (strPCD == EncodedStrings.Get(-1017645307 >> 4 ^ -63574708))
                 {
-                    result = Inail.Resources.PCDType.D;
+                    result = PCDType.D;
                 }
                 else if (strPCD == EncodedStrings.Get(~395484253 ^ -395447840))
                 {
-                    result = Inail.Resources.PCDType.RTC;
+                    result = PCDType.RTC;
                 }
                 else if (strPCD == EncodedStrings.Get(-431832891 << 1 ^ -863693882))
                 {
-                    result = Inail.Resources.PCDType.RTD;
+                    result = PCDType.RTD;
                 }
                 else if (strPCD == EncodedStrings.Get(-813796138 ^ -813767040))
                 {
-                    result = Inail.Resources.PCDType.RTP;
+                    result = PCDType.RTP;
                 }
             }
             return result;
@@ -1073,35 +1073,35 @@ namespace Inail
         /// Converte una Stringa in un SettoreLavorativoType
         /// </summary>
         /// <returns>SettoreLavorativoType?</returns>
-        private Inail.Resources.SettoreLavorativoType? ConvertToSettoreLavorativoType(string strSettoreLavorativo)
+        private SettoreLavorativoType? ConvertToSettoreLavorativoType(string strSettoreLavorativo)
         {
-            Inail.Resources.SettoreLavorativoType? result;
+            SettoreLavorativoType? result;
             result = null;
             if (!String.IsNullOrEmpty(strSettoreLavorativo))
             {
                 if (strSettoreLavorativo == EncodedStrings.Get(-1016987997 >> 2 ^ -254262374))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.I;
+                    result = SettoreLavorativoType.I;
                 }
                 else if (strSettoreLavorativo == EncodedStrings.Get(-349431591 ^ -349427671))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.A;
+                    result = SettoreLavorativoType.A;
                 }
                 else if (strSettoreLavorativo == EncodedStrings.Get(-689962380 >> 4 ^ -43107223))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.S;
+                    result = SettoreLavorativoType.S;
                 }
                 else if (strSettoreLavorativo == EncodedStrings.Get(312421320 ^ 312416064))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.X;
+                    result = SettoreLavorativoType.X;
                 }
                 else if (strSettoreLavorativo == EncodedStrings.Get(unchecked(-(-148997845)) ^ 149011069))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.Y;
+                    result = SettoreLavorativoType.Y;
                 }
                 else if (strSettoreLavorativo == EncodedStrings.Get(2083670159 ^ 2083681367))
                 {
-                    result = Inail.Resources.SettoreLavorativoType.Z;
+                    result = SettoreLavorativoType.Z;
                 }
             }
             return result;
@@ -1111,19 +1111,19 @@ namespace Inail
         /// Converte una Stringa in un FMType
         /// </summary>
         /// <returns>FMType?</returns>
-        private Inail.Resources.FMType? ConvertToFMType(string strSex)
+        private FMType? ConvertToFMType(string strSex)
         {
-            Inail.Resources.FMType? result;
+            FMType? result;
             result = null;
             if (!String.IsNullOrEmpty(strSex))
             {
                 if (strSex == EncodedStrings.Get(-2088977400 ^ -2088969764))
                 {
-                    result = Inail.Resources.FMType.F;
+                    result = FMType.F;
                 }
                 else if (strSex == EncodedStrings.Get(588792133 ^ 588784779))
                 {
-                    result = Inail.Resources.FMType.M;
+                    result = FMType.M;
                 }
             }
             return result;

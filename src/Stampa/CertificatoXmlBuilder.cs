@@ -10,21 +10,21 @@ namespace Inail.Stampa
     /// </summary>
     internal class CertificatoXmlBuilder
     {
-        private System.Xml.XmlDocument documento;
+        private XmlDocument documento;
         private string parametro;
-        private Millennium.Millewin.Contract.IMillewin millewin;
-        private log4net.ILog log;
-        public CertificatoXmlBuilder(string parametro, Millennium.Millewin.Contract.IMillewin millewin)
+        private IMillewin millewin;
+        private ILog log;
+        public CertificatoXmlBuilder(string parametro, IMillewin millewin)
         {
             RuntimeInit.Initialize();
             this.parametro = parametro;
             this.millewin = millewin;
-            log = log4net.LogManager.GetLogger(typeof(CertificatoXmlBuilder));
+            log = LogManager.GetLogger(typeof(CertificatoXmlBuilder));
         }
         /// <summary>
         /// Restituisce un XmlDocument costruito con le informazioni relative al certificato medico.
         /// </summary>
-        public System.Xml.XmlDocument CreaDocumentoCertificato(Inail.Resources.CertificatoMedicoType certificato)
+        public XmlDocument CreaDocumentoCertificato(CertificatoMedicoType certificato)
         {
             try
             {
@@ -32,12 +32,12 @@ namespace Inail.Stampa
                 // CreaElementoCertificato and the helpers that use documento must run only after
                 // this assignment; calling CreaElementoCertificato directly before any
                 // CreaDocumentoCertificato call would dereference a null documento.
-                documento = new System.Xml.XmlDocument();
+                documento = new XmlDocument();
                 documento.AppendChild(documento.CreateXmlDeclaration(EncodedStrings.Get(69540715 ^ 69566391), EncodedStrings.Get(-1823552193 ^ -1823561255), null));
-                System.Xml.XmlElement radice = documento.CreateElement(EncodedStrings.Get(790506192 ^ 790515236));
+                XmlElement radice = documento.CreateElement(EncodedStrings.Get(790506192 ^ 790515236));
                 // If building the certificate element throws, the catch below logs it and the
                 // whole method returns null instead of a partial document.
-                System.Xml.XmlElement elementoCertificato = CreaElementoCertificato(certificato);
+                XmlElement elementoCertificato = CreaElementoCertificato(certificato);
                 if (elementoCertificato != null)
                 {
                     radice.AppendChild(elementoCertificato);
@@ -56,14 +56,14 @@ namespace Inail.Stampa
         /// <summary>
         /// Aggiunge al documento XML le informazioni contenute nel certificato medico.
         /// </summary>
-        public System.Xml.XmlElement CreaElementoCertificato(Inail.Resources.CertificatoMedicoType certificato)
+        public XmlElement CreaElementoCertificato(CertificatoMedicoType certificato)
         {
             // The template is reloaded from disk on every call; if the file does not exist the
             // returned element is empty but not null, so the caller still gets a root with an
             // empty child.
-            System.Xml.XmlElement elemento = CreaElemento();
-            System.Xml.XmlDocument modello = new System.Xml.XmlDocument();
-            string percorsoModello = System.IO.Path.Combine(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, EncodedStrings.Get(499998916 >> 2 ^ 124997971)), EncodedStrings.Get(440695248 ^ 440671450));
+            XmlElement elemento = CreaElemento();
+            XmlDocument modello = new XmlDocument();
+            string percorsoModello = System.IO.Path.Combine(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, EncodedStrings.Get(499998916 >> 2 ^ 124997971)), EncodedStrings.Get(440695248 ^ 440671450));
             if (System.IO.File.Exists(percorsoModello))
             {
                 // AggiungiElemento writes values into this in-memory copy of the template, so
@@ -75,23 +75,23 @@ namespace Inail.Stampa
                     {
                         // Only types P, C and D select a template node; any other certificate type
                         // adds nothing for this field.
-                        if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.P)
+                        if (certificato.DatiCertificato.TipoCertificato.Value == PCDType.P)
                         {
-                            System.Xml.XmlNode nodoTipoA = TrovaNodo(modello, EncodedStrings.Get(-1358017868 ^ -1358024818), EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20380634), EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675011677), EncodedStrings.Get(1051718504 ^ 1051694602));
+                            XmlNode nodoTipoA = TrovaNodo(modello, EncodedStrings.Get(-1358017868 ^ -1358024818), EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20380634), EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675011677), EncodedStrings.Get(1051718504 ^ 1051694602));
                             if (nodoTipoA != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoTipoA, true));
                             }
                         }
-                        else if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.C)
+                        else if (certificato.DatiCertificato.TipoCertificato.Value == PCDType.C)
                         {
-                            System.Xml.XmlNode nodoTipoC = TrovaNodo(modello, EncodedStrings.Get(-1823552193 ^ -1823561723), EncodedStrings.Get(499998916 >> 2 ^ 124992889), EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152572580), EncodedStrings.Get(-1057644132 ^ -1057635092));
+                            XmlNode nodoTipoC = TrovaNodo(modello, EncodedStrings.Get(-1823552193 ^ -1823561723), EncodedStrings.Get(499998916 >> 2 ^ 124992889), EncodedStrings.Get(unchecked(-277666797 - -125068279) ^ -152572580), EncodedStrings.Get(-1057644132 ^ -1057635092));
                             if (nodoTipoC != null)
                             {
                                 elemento.AppendChild(documento.ImportNode(nodoTipoC, true));
                             }
                         }
-                        else if (certificato.DatiCertificato.TipoCertificato.Value == Inail.Resources.PCDType.D)
+                        else if (certificato.DatiCertificato.TipoCertificato.Value == PCDType.D)
                         {
                             XmlNode nodoTipoD = unchecked(TrovaNodo(modello, EncodedStrings.Get(2113433273 + -393885680 ^ 1719555059), EncodedStrings.Get(-1831667770 + -192174403 ^ -2023818293), EncodedStrings.Get(-2069375963 - -1935138376 ^ -134228165), EncodedStrings.Get(1578476254 ^ 1578485586)));
                             if (nodoTipoD != null)
@@ -120,11 +120,11 @@ namespace Inail.Stampa
                         }
                         if (certificato.Lavoratore.Anagrafica.Sesso.HasValue)
                         {
-                            if (certificato.Lavoratore.Anagrafica.Sesso.Value == Inail.Resources.FMType.M)
+                            if (certificato.Lavoratore.Anagrafica.Sesso.Value == FMType.M)
                             {
                                 AggiungiElemento(modello, elemento, EncodedStrings.Get(1578476254 ^ 1578485534), EncodedStrings.Get(2139060290 << 5 ^ -269521656), EncodedStrings.Get(-349431591 ^ -349405929));
                             }
-                            else if (certificato.Lavoratore.Anagrafica.Sesso.Value == Inail.Resources.FMType.F)
+                            else if (certificato.Lavoratore.Anagrafica.Sesso.Value == FMType.F)
                             {
                                 unchecked
                                 {
@@ -232,7 +232,7 @@ namespace Inail.Stampa
                         }
                         if (certificato.Lavoratore.DomicilioLavoratore.RecapitoTelefonico != null)
                         {
-                            Inail.Resources.RecapitiTelefoniciType recapiti = certificato.Lavoratore.DomicilioLavoratore.RecapitoTelefonico;
+                            RecapitiTelefoniciType recapiti = certificato.Lavoratore.DomicilioLavoratore.RecapitoTelefonico;
                             if (recapiti.Telefono != null && !string.IsNullOrEmpty(recapiti.Telefono.Numero))
                             {
                                 AggiungiElemento(modello, elemento, EncodedStrings.Get(~227839422 ^ -227863095), EncodedStrings.Get(unchecked(2113433273 + -393885680) ^ 1719554945), recapiti.Telefono.Numero);
@@ -400,9 +400,9 @@ namespace Inail.Stampa
                     {
                         // Only the start date is read for a reserved prognosis; the end date
                         // fields are filled only for a normal prognosis.
-                        if (certificato.DatiCertificato.Prognosi is Inail.Resources.PrognosiNormale)
+                        if (certificato.DatiCertificato.Prognosi is PrognosiNormale)
                         {
-                            Inail.Resources.PrognosiNormale prognosiNormale = (Inail.Resources.PrognosiNormale)certificato.DatiCertificato.Prognosi;
+                            PrognosiNormale prognosiNormale = (PrognosiNormale)certificato.DatiCertificato.Prognosi;
                             if (prognosiNormale.DataInizioPrognosi.HasValue)
                             {
                                 string giornoInizio = prognosiNormale.DataInizioPrognosi.Value.Day.ToString();
@@ -436,9 +436,9 @@ namespace Inail.Stampa
                                 AggiungiElemento(modello, elemento, EncodedStrings.Get(430860933 ^ 430833919), EncodedStrings.Get(unchecked(367050433 + -565763281) ^ -198736712), prognosiNormale.DataFinePrognosi.Value.Year.ToString());
                             }
                         }
-                        else if (certificato.DatiCertificato.Prognosi is Inail.Resources.PrognosiRiservata)
+                        else if (certificato.DatiCertificato.Prognosi is PrognosiRiservata)
                         {
-                            Inail.Resources.PrognosiRiservata prognosiRiservata = (Inail.Resources.PrognosiRiservata)certificato.DatiCertificato.Prognosi;
+                            PrognosiRiservata prognosiRiservata = (PrognosiRiservata)certificato.DatiCertificato.Prognosi;
                             if (prognosiRiservata.DataInizioPrognosi.HasValue)
                             {
                                 string giornoInizioRiservata = prognosiRiservata.DataInizioPrognosi.Value.Day.ToString();
@@ -549,7 +549,7 @@ namespace Inail.Stampa
                     }
                     if (certificato.DatiCertificato.InvaliditaRiconosciute.HasValue)
                     {
-                        if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == Inail.Resources.SINOType.S)
+                        if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == SINOType.S)
                         {
                             XmlNode nodoInvaliditaSi = TrovaNodo(modello, EncodedStrings.Get(999890695 ^ 1450785731 ^ 1843413502), EncodedStrings.Get(107364292 >> 2 ^ 26864199), EncodedStrings.Get(unchecked(-(279498288)) ^ -279489402), EncodedStrings.Get(2004155603 ^ 2004129637));
                             if (nodoInvaliditaSi != null)
@@ -557,7 +557,7 @@ namespace Inail.Stampa
                                 elemento.AppendChild(documento.ImportNode(nodoInvaliditaSi, true));
                             }
                         }
-                        else if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == Inail.Resources.SINOType.N)
+                        else if (certificato.DatiCertificato.InvaliditaRiconosciute.Value == SINOType.N)
                         {
                             XmlNode nodoInvaliditaNo = unchecked(TrovaNodo(modello, EncodedStrings.Get(2104414986 ^ 2104407600), EncodedStrings.Get(-(-42124564) ^ 42115234), EncodedStrings.Get(-(586703026) ^ -586679784), EncodedStrings.Get(-726926219 ^ -1969419417 ^ 1580637382)));
                             if (nodoInvaliditaNo != null)
@@ -569,7 +569,7 @@ namespace Inail.Stampa
                     // From here on the flag decides whether the default node is added: reserved
                     // prognosis or an autopsy marked S suppresses it; both may add their own node.
                     aggiungiNodoPredefinito = true;
-                    if (certificato.DatiCertificato.Prognosi != null && certificato.DatiCertificato.Prognosi is Inail.Resources.PrognosiRiservata)
+                    if (certificato.DatiCertificato.Prognosi != null && certificato.DatiCertificato.Prognosi is PrognosiRiservata)
                     {
                         aggiungiNodoPredefinito = false;
                         XmlNode nodoRiservata = unchecked(TrovaNodo(modello, EncodedStrings.Get(-(-800636571) ^ 800644001), EncodedStrings.Get(1773563485 << 3 ^ 1303582558), EncodedStrings.Get(1972803082 >> 1 ^ 986394195), EncodedStrings.Get(-(-812243840) ^ 812232818)));
@@ -580,7 +580,7 @@ namespace Inail.Stampa
                     }
                     if (certificato.DatiCertificato.AutopsiaGiudiziaria.HasValue)
                     {
-                        if (certificato.DatiCertificato.AutopsiaGiudiziaria.Value == Inail.Resources.SINOType.S)
+                        if (certificato.DatiCertificato.AutopsiaGiudiziaria.Value == SINOType.S)
                         {
                             aggiungiNodoPredefinito = false;
                             XmlNode nodoAutopsia = TrovaNodo(modello, EncodedStrings.Get(43771092 >> 5 ^ 1358364), EncodedStrings.Get(unchecked(-(-685073991)) ^ 685048817), EncodedStrings.Get(419771895 ^ 655536711 ^ 1041752806), EncodedStrings.Get(1372446475 << 3 ^ -1905355710));
@@ -601,9 +601,9 @@ namespace Inail.Stampa
                     // The hospital text is split at 92 characters rather than 90, into at most two
                     // fields, the second taking the whole remainder; for example 100 characters
                     // give 92 and 8.
-                    if (certificato.DatiCertificato.Ricovero != null && certificato.DatiCertificato.Ricovero is Inail.Resources.StrutturaRicovero)
+                    if (certificato.DatiCertificato.Ricovero != null && certificato.DatiCertificato.Ricovero is StrutturaRicovero)
                     {
-                        Inail.Resources.StrutturaRicovero struttura = (Inail.Resources.StrutturaRicovero)certificato.DatiCertificato.Ricovero;
+                        StrutturaRicovero struttura = (StrutturaRicovero)certificato.DatiCertificato.Ricovero;
                         XmlNode nodoRicovero = unchecked(TrovaNodo(modello, EncodedStrings.Get(-346794250 - -1777770169 ^ 1430950037), EncodedStrings.Get(93262391 + 293159707 ^ 386412772), EncodedStrings.Get(-1057644132 ^ -1057635126), EncodedStrings.Get(-33263955 ^ -33291539)));
                         if (nodoRicovero != null)
                         {
@@ -685,13 +685,13 @@ namespace Inail.Stampa
         /// <param name="valoreAttributo">Valore dell'attributo che identifica il nodo</param>
         /// <param name="gruppo">Valore dell'attributo di gruppo del nodo</param>
         /// <param name="valore">Testo da inserire nel nodo</param>
-        private void AggiungiElemento(System.Xml.XmlDocument modello, System.Xml.XmlElement elemento, string valoreAttributo, string gruppo, string valore)
+        private void AggiungiElemento(XmlDocument modello, XmlElement elemento, string valoreAttributo, string gruppo, string valore)
         {
             // Looks up the template node by its key attribute and group, then fills every child
             // with the expected name with the given text; nodes not found in the template are
             // silently skipped, so a missing template entry produces no output rather than an
             // error.
-            System.Xml.XmlNode nodo = TrovaNodo(modello, EncodedStrings.Get(1051718504 ^ 1051694674), gruppo, EncodedStrings.Get(-689962380 >> 4 ^ -43096719), valoreAttributo);
+            XmlNode nodo = TrovaNodo(modello, EncodedStrings.Get(1051718504 ^ 1051694674), gruppo, EncodedStrings.Get(-689962380 >> 4 ^ -43096719), valoreAttributo);
             if (nodo != null)
             {
                 if (nodo.ChildNodes.Count > 0)
@@ -722,20 +722,20 @@ namespace Inail.Stampa
         /// <param name="nomeAttributo">Nome dell'attributo</param>
         /// <param name="valoreAttributo">Valore dell'attributo</param>
         /// <returns>Il nodo trovato oppure null</returns>
-        private System.Xml.XmlNode TrovaNodo(System.Xml.XmlDocument modello, string nomeTag, string valoreGruppo, string nomeAttributo, string valoreAttributo)
+        private XmlNode TrovaNodo(XmlDocument modello, string nomeTag, string valoreGruppo, string nomeAttributo, string valoreAttributo)
         {
             // Scans every template element with the requested tag and returns the first one whose
             // key attribute matches and whose group attribute also matches; returns null when no
             // element satisfies both, so callers must check for null before importing.
-            System.Xml.XmlNode nodo = null;
+            XmlNode nodo = null;
             bool trovato = false;
-            foreach (System.Xml.XmlNode candidato in modello.GetElementsByTagName(nomeTag))
+            foreach (XmlNode candidato in modello.GetElementsByTagName(nomeTag))
             {
                 // GetElementsByTagName already filters by name, so this check only repeats the
                 // filter; removing it does not change which candidates are examined.
                 if (candidato.Name == nomeTag)
                 {
-                    foreach (System.Xml.XmlAttribute attributo in candidato.Attributes)
+                    foreach (XmlAttribute attributo in candidato.Attributes)
                     {
                         // The loop does not stop at the first match, so if a candidate carries the
                         // key attribute name more than once the last matching one is what counts;
@@ -750,7 +750,7 @@ namespace Inail.Stampa
                     // what tells them apart.
                     if (nodo != null)
                     {
-                        foreach (System.Xml.XmlAttribute attributoGruppo in candidato.Attributes)
+                        foreach (XmlAttribute attributoGruppo in candidato.Attributes)
                         {
                             if (attributoGruppo.Name == EncodedStrings.Get(43771092 >> 5 ^ 1356494) && attributoGruppo.Value == valoreGruppo)
                             {
@@ -773,9 +773,7 @@ namespace Inail.Stampa
                         }
                     }
                 }
-                // Non-short-circuit & evaluates both operands; both are plain fields, so the
-                // result equals &&.
-                if (nodo != null & trovato)
+                if (nodo != null && trovato)
                 {
                     break;
                 }
@@ -786,7 +784,7 @@ namespace Inail.Stampa
         /// Crea un oggetto di tipo XmlElement
         /// </summary>
         /// <returns>XmlElement appena inizializzato</returns>
-        private System.Xml.XmlElement CreaElemento()
+        private XmlElement CreaElemento()
         {
             // Builds the container that all template nodes for one certificate are appended to; it
             // uses documento, so documento must already be set.
