@@ -158,7 +158,7 @@ namespace Inail
             this.cmbNazioneLav.Name = "cmbNazioneLav";
             this.cmbNazioneLav.Size = new System.Drawing.Size(200, 21);
             this.cmbNazioneLav.TabIndex = 10;
-            this.cmbNazioneLav.SelectedIndexChanged += new System.EventHandler(this.txtCodIstatDom_Validating);
+            this.cmbNazioneLav.SelectedIndexChanged += new System.EventHandler(this.cmbNazioneLav_SelectedIndexChanged);
             // 
             // cmbSessoLav
             // 
@@ -554,8 +554,8 @@ namespace Inail
             this.txtIdFornitore.Name = "txtIdFornitore";
             this.txtIdFornitore.Size = new System.Drawing.Size(256, 20);
             this.txtIdFornitore.TabIndex = 15;
-            this.txtIdFornitore.Enter += new System.EventHandler(this.button1_Click);
-            this.txtIdFornitore.MouseHover += new System.EventHandler(this.txtCodIstatDom_TextChanged);
+            this.txtIdFornitore.Enter += new System.EventHandler(this.txtIdFornitore_Enter);
+            this.txtIdFornitore.MouseHover += new System.EventHandler(this.txtIdFornitore_MouseHover);
             // 
             // lblIdFornitore
             // 

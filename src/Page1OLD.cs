@@ -565,29 +565,28 @@ namespace Inail
             }
         }
 
-        private void txtCodIstatDom_TextChanged(object c, EventArgs e)
+        private void txtIdFornitore_MouseHover(object c, EventArgs e)
         {
         }
 
         private ToolTip tool = new ToolTip();
 
-        private void button1_Click(object c, EventArgs e)
+        private void txtIdFornitore_Enter(object c, EventArgs e)
         {
             // The one tooltip is shown again on every entry into the field. It stays visible for 5
             // seconds, 20 pixels below the box.
             tool.Show("Fornisci un idFornitore 'Anonimo' \n con cui identificare al sistema Inail il fornitore", this.txtIdFornitore, 0, 20, 5 * 1000);
         }
 
-        private void txtCodIstatDom_Validating(object c, System.EventArgs e)
+        private void cmbNazioneLav_SelectedIndexChanged(object c, System.EventArgs e)
         {
             // Typed text that matches no nation leaves no selection and changes nothing.
             if(this.c != null && cmbNazioneLav.SelectedValue != null)
             {
                 // The value "100" is the only nation key treated as the home country. Any other
                 // key forces the birthplace to the foreign marker and disables the municipality
-                // search. The method is wired to SelectedIndexChanged of cmbNazioneLav. Binding
-                // the DataSource in the constructor can raise that event before SetCertificato, so
-                // the null check on this.c is needed.
+                // search. Binding the DataSource in the constructor can raise this event before
+                // SetCertificato, so the null check on this.c is needed.
                 if(cmbNazioneLav.SelectedValue.ToString() != "100")
                 {
                     btnSearchComNasc.Enabled = false;

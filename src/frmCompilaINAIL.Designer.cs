@@ -125,7 +125,7 @@ namespace Inail
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Certificato medico Inail";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmCompilaINAIL_Load);
             this.Shown += new System.EventHandler(this.frmCompilaINAIL_Shown);
             this.ResumeLayout(false);
 

@@ -761,7 +761,7 @@ namespace Inail
         /// The panel shrinks by the same amount and scrolls, and the width grows by 20 to make room
         /// for the scroll bar.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmCompilaINAIL_Load(object sender, EventArgs e)
         {
             // In caso di risoluzioni troppo basse ridimensiono l'altezza del form e aggiungo una scroll bar.
             if (Screen.FromControl(this).Bounds.Height < this.Height)

@@ -27,11 +27,11 @@ namespace Inail
         {
             RuntimeInit.Initialize();
             this.InitializeComponent();
-            this.InizializeControls();
+            this.InitializeControls();
             this.m = m;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             base.DialogResult = DialogResult.Cancel;
         }
@@ -57,7 +57,7 @@ namespace Inail
         private void buttonSearch_Click(object sender, EventArgs e)
         {
             // An empty box does nothing, and so does the hint text, which is shown in a colour
-            // other than black (see textBox1_KeyDown).
+            // other than black (see txtComune_KeyDown).
             if (!string.IsNullOrEmpty(this.txtComune.Text) && this.txtComune.ForeColor == Color.Black)
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -75,7 +75,7 @@ namespace Inail
                         this.listComuni.Items.Add(item);
                     }
                     // The first result is preselected and focused, so Enter in the list
-                    // (listView1_KeyDown) confirms it at once.
+                    // (listComuni_KeyDown) confirms it at once.
                     this.listComuni.SelectedItems.Clear();
                     if (this.listComuni.Items.Count > 0)
                     {
@@ -90,7 +90,7 @@ namespace Inail
             }
         }
 
-        private void comboNome_Comuni_KeyUp(object sender, KeyEventArgs e)
+        private void txtComune_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -147,11 +147,11 @@ namespace Inail
             this.txtComune.Size = new Size(0x10d, 20);
             this.txtComune.TabIndex = 18;
             this.txtComune.Text = EncodedStrings.Get(326436795 ^ 326440771);
-            this.txtComune.TextChanged += new EventHandler(this.textBox1_TextChanged);
-            this.txtComune.Enter += new EventHandler(this.textBox1_Enter);
-            this.txtComune.KeyDown += new KeyEventHandler(this.textBox1_KeyDown);
-            this.txtComune.KeyUp += new KeyEventHandler(this.comboNome_Comuni_KeyUp);
-            this.txtComune.Leave += new EventHandler(this.textBox1_Leave);
+            this.txtComune.TextChanged += new EventHandler(this.txtComune_TextChanged);
+            this.txtComune.Enter += new EventHandler(this.txtComune_Enter);
+            this.txtComune.KeyDown += new KeyEventHandler(this.txtComune_KeyDown);
+            this.txtComune.KeyUp += new KeyEventHandler(this.txtComune_KeyUp);
+            this.txtComune.Leave += new EventHandler(this.txtComune_Leave);
             this.buttonOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.buttonOk.Location = new Point(6, 0xbb);
             this.buttonOk.Name = EncodedStrings.Get(1319781555 ^ 1319785937);
@@ -168,7 +168,7 @@ namespace Inail
             this.buttonCancel.TabIndex = 0x10;
             this.buttonCancel.Text = EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675022981);
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonCancel.Click += new EventHandler(this.button2_Click);
+            this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
             this.buttonSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.buttonSearch.Location = new Point(0x119, 12);
             this.buttonSearch.Name = EncodedStrings.Get(430860933 ^ 430865189);
@@ -184,9 +184,9 @@ namespace Inail
             this.listComuni.Size = new Size(350, 140);
             this.listComuni.TabIndex = 0x13;
             this.listComuni.UseCompatibleStateImageBehavior = false;
-            this.listComuni.SelectedIndexChanged += new EventHandler(this.listView1_SelectedIndexChanged);
-            this.listComuni.KeyDown += new KeyEventHandler(this.listView1_KeyDown);
-            this.listComuni.MouseDoubleClick += new MouseEventHandler(this.listView1_MouseDoubleClick);
+            this.listComuni.SelectedIndexChanged += new EventHandler(this.listComuni_SelectedIndexChanged);
+            this.listComuni.KeyDown += new KeyEventHandler(this.listComuni_KeyDown);
+            this.listComuni.MouseDoubleClick += new MouseEventHandler(this.listComuni_MouseDoubleClick);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = SystemColors.Control;
@@ -208,7 +208,7 @@ namespace Inail
             base.PerformLayout();
         }
 
-        private void InizializeControls()
+        private void InitializeControls()
         {
             this.listComuni.View = View.Details;
             this.listComuni.MultiSelect = false;
@@ -218,7 +218,7 @@ namespace Inail
             this.listComuni.Columns.Add(EncodedStrings.Get(unchecked(-(-148997845)) ^ 149001831), 50, HorizontalAlignment.Left);
         }
 
-        private void listView1_KeyDown(object sender, KeyEventArgs e)
+        private void listComuni_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -226,20 +226,20 @@ namespace Inail
             }
         }
 
-        private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void listComuni_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.buttonOk_Click(sender, null);
         }
 
-        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        private void listComuni_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
-        private void textBox1_Enter(object sender, EventArgs e)
+        private void txtComune_Enter(object sender, EventArgs e)
         {
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void txtComune_KeyDown(object sender, KeyEventArgs e)
         {
             // Any colour other than black means the box shows the hint, so the first key press
             // clears it and switches to normal text.
@@ -250,7 +250,7 @@ namespace Inail
             }
         }
 
-        private void textBox1_Leave(object sender, EventArgs e)
+        private void txtComune_Leave(object sender, EventArgs e)
         {
             // When the box is left empty, the hint text comes back in dark grey, which the KeyDown
             // check above will clear again.
@@ -261,7 +261,7 @@ namespace Inail
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtComune_TextChanged(object sender, EventArgs e)
         {
         }
     }

@@ -31,7 +31,6 @@ namespace MedicalCertificateExport
 		/// </summary>
 		public XmlDocument BuildDocument(CertificatoMedicoType c)
 		{
-			XmlDocument builtDocument;
 			try
 			{
 				_document = new XmlDocument();
@@ -45,14 +44,13 @@ namespace MedicalCertificateExport
 					root.AppendChild(certificateElement);
 				}
 				_document.AppendChild(root);
-				builtDocument = _document;
+				return _document;
 			}
 			catch (Exception innerEx)
 			{
 				_log.Error(this, innerEx);
-				builtDocument = null;
+				return null;
 			}
-			return builtDocument;
 		}
 
 		/// <summary>

@@ -163,7 +163,7 @@ namespace Inail.Tests
                 Page1 page1 = Ui.Field<Page1>(form, "page1");
                 Ui.Answering(() => Ui.Call(page1, "btnRicercaResComune_Click"), dialog =>
                 {
-                    Ui.Call(dialog, "textBox1_KeyDown");
+                    Ui.Call(dialog, "txtComune_KeyDown");
                     Ui.Field<TextBox>(dialog, "txtComune").Text = "milano";
                     Ui.Call(dialog, "buttonSearch_Click");
                     Ui.Call(dialog, "buttonOk_Click");

@@ -22,7 +22,7 @@ namespace Inail.Tests
             {
                 form.Show();
                 ListView list = Ui.Field<ListView>(form, "listComuni");
-                Ui.Call(form, "textBox1_KeyDown");
+                Ui.Call(form, "txtComune_KeyDown");
                 Ui.Field<TextBox>(form, "txtComune").Text = "mi";
                 Ui.Call(form, "buttonSearch_Click");
                 Assert.Equal(new[] { "FIUMICINO", "MILANO" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
