@@ -10,16 +10,16 @@ namespace Millennium.PdfStamperXml
 {
     public interface iPdfStamper
     {
-        void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool flag);
+        void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool saveOnMw);
     }
 
     public class PdfStamperXml : iPdfStamper
     {
         /// <summary>
-        /// Writes xml to outputPdfPath, replacing any file there. templatePdfPath and flag are not
-        /// used by the stand-in.
+        /// Writes xml to outputPdfPath, replacing any file there. templatePdfPath and saveOnMw are
+        /// not used by the stand-in.
         /// </summary>
-        public void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool flag)
+        public void StampTextFromXml(string xml, string templatePdfPath, string outputPdfPath, bool saveOnMw)
         {
             File.WriteAllText(outputPdfPath, xml, new UTF8Encoding(false));
         }

@@ -77,10 +77,10 @@ namespace Inail.Stampa
                         // adds nothing for this field.
                         if (certificato.DatiCertificato.TipoCertificato.Value == PCDType.P)
                         {
-                            XmlNode nodoTipoA = TrovaNodo(modello, EncodedStrings.Get(-1358017868 ^ -1358024818), EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20380634), EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675011677), EncodedStrings.Get(1051718504 ^ 1051694602));
-                            if (nodoTipoA != null)
+                            XmlNode nodoTipoP = TrovaNodo(modello, EncodedStrings.Get(-1358017868 ^ -1358024818), EncodedStrings.Get(1104607249 ^ 1088448131 ^ 20380634), EncodedStrings.Get(-240314055 ^ 1837376972 ^ -1675011677), EncodedStrings.Get(1051718504 ^ 1051694602));
+                            if (nodoTipoP != null)
                             {
-                                elemento.AppendChild(documento.ImportNode(nodoTipoA, true));
+                                elemento.AppendChild(documento.ImportNode(nodoTipoP, true));
                             }
                         }
                         else if (certificato.DatiCertificato.TipoCertificato.Value == PCDType.C)
