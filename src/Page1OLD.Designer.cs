@@ -363,7 +363,7 @@ namespace Inail
             this.txtNumCell.Name = "txtNumCell";
             this.txtNumCell.Size = new System.Drawing.Size(133, 20);
             this.txtNumCell.TabIndex = 27;
-            this.txtNumCell.TextChanged += new System.EventHandler(this.txtNumTel_TextChanged);
+            this.txtNumCell.TextChanged += new System.EventHandler(this.txtNumCell_TextChanged);
             // 
             // txtPrefCell
             // 
@@ -392,7 +392,7 @@ namespace Inail
             this.txtNumTel.Name = "txtNumTel";
             this.txtNumTel.Size = new System.Drawing.Size(133, 20);
             this.txtNumTel.TabIndex = 24;
-            this.txtNumTel.TextChanged += new System.EventHandler(this.txtNumCell_TextChanged);
+            this.txtNumTel.TextChanged += new System.EventHandler(this.txtNumTel_TextChanged);
             this.txtNumTel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNumTel_KeyPress);
             // 
             // txtPrefTelefonico

@@ -12,14 +12,14 @@ namespace Inail
     public partial class Page1OLD : UserControl
     {
         private CertificatoMedicoType c;
-        private MillebridgeLogic pars;
+        private MillebridgeLogic millebridgeLogic;
         private static ILog log = LogManager.GetLogger(typeof(Page1));
 
         public Page1OLD(List<KeyValuePair<string, string>> liNazioni, MillebridgeLogic l)
         {
             InitializeComponent();
 
-            pars = l;
+            millebridgeLogic = l;
             // With an empty list, both nation combos stay unbound and their SelectedValue stays
             // null.
             if (liNazioni.Count > 0)
@@ -79,7 +79,7 @@ namespace Inail
                     // the field is never left blank.
                     try
                     {
-                        ICity cit = this.pars.GetComuneFromIstat(c.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT);
+                        ICity cit = this.millebridgeLogic.GetComuneFromIstat(c.Lavoratore.Anagrafica.DatiComunali.CodiceISTAT);
                         if (cit != null)
                         {
                             this.txtDescrComNascLav.Text = cit.Nome;
@@ -127,7 +127,7 @@ namespace Inail
                     try
                     {
                         String description = null;
-                        ICity cit = this.pars.GetComuneFromIstat(c.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT);
+                        ICity cit = this.millebridgeLogic.GetComuneFromIstat(c.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT);
                         if (cit != null)
                         {
                             description = cit.Nome;
@@ -404,7 +404,7 @@ namespace Inail
             this.c.Medico.Cognome = this.txtCognomeMedico.Text;
             this.c.Medico.Nome = this.txtNomeMedico.Text;
             this.c.Medico.CodiceFiscale = this.txtCodFiscMedico.Text;
-            this.pars.SetFornitoreInail(this.txtIdFornitore.Text);
+            this.millebridgeLogic.SetFornitoreInail(this.txtIdFornitore.Text);
             // Every value is copied into c before the mandatory check runs, so c holds the user's
             // edits even when this returns false.
             if (boCheckMandatory)
@@ -511,7 +511,7 @@ namespace Inail
         private void btnSearchComNasc_Click(object c, EventArgs e)
         {
             Comune cit = null;
-            using (frmRicercaComune f = new frmRicercaComune(this.pars))
+            using (frmRicercaComune f = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -528,7 +528,7 @@ namespace Inail
         private void btnSearchComDom_Click(object c, EventArgs e)
         {
             Comune cit = null;
-            using (frmRicercaComune f = new frmRicercaComune(this.pars))
+            using (frmRicercaComune f = new frmRicercaComune(this.millebridgeLogic))
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -540,7 +540,7 @@ namespace Inail
                     this.txtDescrComDom.ReadOnly = true;
                     this.c.Lavoratore.DomicilioLavoratore.DatiComunali.CodiceISTAT = cit.CodiceIstat;
                     this.txtCodIstatDom.Text = cit.CodiceIstat;
-                    using (CapManager m = new CapManager(this.pars.Pars))
+                    using (CapManager m = new CapManager(this.millebridgeLogic.Pars))
                     {
                         // The postal codes are looked up by the upper-cased municipality name. A
                         // single result is selected automatically; with several or none, the text
@@ -634,7 +634,7 @@ namespace Inail
 
         }
 
-        private void txtNumTel_TextChanged(object c, EventArgs e)
+        private void txtNumCell_TextChanged(object c, EventArgs e)
         {
             // When only one of the two numbers is filled, the empty number and its prefix turn
             // white to show they are optional. Otherwise all four phone fields go back to the
@@ -652,7 +652,7 @@ namespace Inail
             }
         }
 
-        private void txtNumCell_TextChanged(object c, EventArgs e)
+        private void txtNumTel_TextChanged(object c, EventArgs e)
         {
             if(this.txtNumCell.Text.Length==0 && this.txtNumTel.Text.Length > 0)
             {

@@ -241,7 +241,7 @@ namespace Inail
 				MessageBox.Show(EncodedStrings.Get(-373317712 - -509743714 ^ 136418694));
 				result = false;
 			}
-			else if (this._certificato.DatiCertificato.Ricovero.GetType() == typeof(StrutturaRicovero) && string.IsNullOrEmpty(((StrutturaRicovero)this._certificato.DatiCertificato.Ricovero).GetValue()))
+			else if (this._certificato.DatiCertificato.Ricovero.GetType() == typeof(StrutturaRicovero) && string.IsNullOrEmpty(this._certificato.DatiCertificato.Ricovero.GetValue()))
 			{
 				MessageBox.Show(EncodedStrings.Get(-1287241936 ^ -1287251830));
 				result = false;
@@ -268,15 +268,15 @@ namespace Inail
 			// must match the one in SetCertificato.
 			if (this.cmbTipoCertificato.SelectedIndex == 0)
 			{
-				this._certificato.DatiCertificato.TipoCertificato = new PCDType?(PCDType.P);
+				this._certificato.DatiCertificato.TipoCertificato = PCDType.P;
 			}
 			else if (this.cmbTipoCertificato.SelectedIndex == 1)
 			{
-				this._certificato.DatiCertificato.TipoCertificato = new PCDType?(PCDType.C);
+				this._certificato.DatiCertificato.TipoCertificato = PCDType.C;
 			}
 			else if (this.cmbTipoCertificato.SelectedIndex == 2)
 			{
-				this._certificato.DatiCertificato.TipoCertificato = new PCDType?(PCDType.D);
+				this._certificato.DatiCertificato.TipoCertificato = PCDType.D;
 			}
 			this._certificato.DatiCertificato.Diagnosi = this.txtDiagnosi.Text;
 			this._certificato.DatiCertificato.EsameObiettivo = this.txtEsameObiettivo.Text;
@@ -295,7 +295,7 @@ namespace Inail
 			{
 				this._certificato.DatiCertificato.Prognosi = new PrognosiRiservata
 				{
-					PrognosiR = new SINOType?(SINOType.S),
+					PrognosiR = SINOType.S,
 					DataInizioPrognosi = this.dtpDataInizioPrognosi.Value
 				};
 			}
@@ -365,11 +365,11 @@ namespace Inail
 		private void btnCercaComuneProvenienza_Click(object sender, EventArgs e)
 		{
 			Comune comune = null;
-			using (frmRicercaComune frmRicercaComune = new frmRicercaComune(this._ml))
+			using (frmRicercaComune dialog = new frmRicercaComune(this._ml))
 			{
-				if (frmRicercaComune.ShowDialog() == DialogResult.OK)
+				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					comune = frmRicercaComune.Comune;
+					comune = dialog.Comune;
 					// The box is made writable only for the moment the text is assigned, then
 					// read-only again, so the user cannot type a town by hand.
 					this.txtComuneProvenienza.ReadOnly = false;
@@ -423,11 +423,11 @@ namespace Inail
 		/// </summary>
 		private void picProblemi_Click(object sender, EventArgs e)
 		{
-			using (frmProblemiPaziente frmProblemiPaziente = new frmProblemiPaziente(this._ml.GetListaProblemi(this._idMW)))
+			using (frmProblemiPaziente dialog = new frmProblemiPaziente(this._ml.GetListaProblemi(this._idMW)))
 			{
-				if (frmProblemiPaziente.ShowDialog() == DialogResult.OK)
+				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					Problema problema = frmProblemiPaziente.problema;
+					Problema problema = dialog.problema;
 					if (problema != null)
 					{
 						try
@@ -437,30 +437,25 @@ namespace Inail
 							// only logged as a warning.
 							this.txtDiagnosi.Text = problema.Descrizione;
 							List<SOVP> sovp = this._ml.GetSOVP(this._idMW, problema.IdProblemaMw);
-							string text = "";
-							DateTime minValue = DateTime.MinValue;
-							foreach (SOVP sovp2 in sovp)
+							string descrizione = "";
+							DateTime dataPiuRecente = DateTime.MinValue;
+							foreach (SOVP voce in sovp)
 							{
-								SOVPType? tipo = sovp2.Tipo;
-								SOVPType sovptype = SOVPType.Soggettivo;
 								// Entries whose Tipo is null or is not Soggettivo are skipped.
-								if (tipo.GetValueOrDefault() == sovptype & tipo != null)
+								if (voce.Tipo == SOVPType.Soggettivo)
 								{
-									DateTime? dataOpen = sovp2.DataOpen;
-									DateTime t = minValue;
 									// Keeps the entry with the strictly latest DataOpen, so on
 									// equal dates the first one wins. Entries without a DataOpen
-									// are skipped. If no entry qualifies, text stays empty and the
-									// exam box is cleared.
-									if (dataOpen != null ? (dataOpen.GetValueOrDefault() > t) : false)
+									// are skipped. If no entry qualifies, descrizione stays empty
+									// and the exam box is cleared.
+									if (voce.DataOpen > dataPiuRecente)
 									{
-										dataOpen = sovp2.DataOpen;
-										minValue = dataOpen.Value;
-										text = sovp2.Descrizione;
+										dataPiuRecente = voce.DataOpen.Value;
+										descrizione = voce.Descrizione;
 									}
 								}
 							}
-							this.txtEsameObiettivo.Text = text;
+							this.txtEsameObiettivo.Text = descrizione;
 						}
 						catch (Exception ex)
 						{

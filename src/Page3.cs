@@ -981,28 +981,29 @@ namespace Inail
         }
 
         /// <summary>
-        /// Fills e with the ASLs found for ISTAT code c. With exactly one result, it is selected
-        /// and the box is locked. With none or several, the box stays open and its text is blank.
+        /// Fills comboAsl with the ASLs found for codiceIstat. With exactly one result, it is
+        /// selected and the box is locked. With none or several, the box stays open and its text is
+        /// blank.
         /// </summary>
-        private void caricaAslDaIstat(string c, ComboBox e)
+        private void caricaAslDaIstat(string codiceIstat, ComboBox comboAsl)
         {
-            List<string> aslList = extractor.GetAslFromIstat(c);
-            e.Enabled = true;
-            e.Items.Clear();
-            foreach (string s2 in aslList)
+            List<string> aslList = extractor.GetAslFromIstat(codiceIstat);
+            comboAsl.Enabled = true;
+            comboAsl.Items.Clear();
+            foreach (string asl in aslList)
             {
-                e.Items.Add(s2);
+                comboAsl.Items.Add(asl);
             }
 
             if (aslList.Count == 1)
             {
-                e.SelectedIndex = 0;
-                e.Enabled = false;
+                comboAsl.SelectedIndex = 0;
+                comboAsl.Enabled = false;
             }
             else
             {
-                e.Enabled = true;
-                e.Text = "";
+                comboAsl.Enabled = true;
+                comboAsl.Text = "";
             }
         }
 
@@ -1678,7 +1679,7 @@ namespace Inail
         /// </summary>
         private void Page3_VisibleChanged(object c, EventArgs e)
         {
-            // The layout depends on the certificate. A MalattiaInfettiva value of 0 relabels the
+            // The layout depends on the certificate. A MalattiaInfettiva value of S relabels the
             // date and disables abandonment entirely. An AssenzaPrognosi makes abandonment
             // optional behind the checkbox. Any other case leaves the abandonment fields open,
             // with the checkbox hidden.
@@ -1686,7 +1687,7 @@ namespace Inail
             {
                 if (_certificato.DatiCertificato.MalattiaInfettiva != null)
                 {
-                    if (_certificato.DatiCertificato.MalattiaInfettiva.Value == 0)
+                    if (_certificato.DatiCertificato.MalattiaInfettiva.Value == SINOType.S)
                     {
                         labelDataEvento.Text = "Data Fine Assenza";
                         dateTimePickerEvento.Left = 186;
@@ -1707,7 +1708,7 @@ namespace Inail
 
                 if (_certificato.DatiCertificato.MalattiaInfettiva != null)
                 {
-                    if (_certificato.DatiCertificato.MalattiaInfettiva.Value == 0)
+                    if (_certificato.DatiCertificato.MalattiaInfettiva.Value == SINOType.S)
                     {
                         textBoxOraAbbandono.ReadOnly = true;
                         textBoxOraAbbandono.Enabled = false;
@@ -1719,7 +1720,7 @@ namespace Inail
                         checkBoxAbbandono.Visible = false;
                         textBoxOraAbbandono.Text = string.Empty;
                         // This early return skips the Prognosi branch, so the abandonment fields
-                        // stay disabled while MalattiaInfettiva is 0.
+                        // stay disabled while MalattiaInfettiva is S.
                         return;
                     }
                 }

@@ -85,9 +85,7 @@ namespace Inail
 			// not be empty.
 			if (_cert.Evento.DataEvento != null)
 			{
-				DateTime? dataEvento = _cert.Evento.DataEvento;
-				var t = new DateTime(1900, 1, 1);
-				if (dataEvento.HasValue && dataEvento.GetValueOrDefault() < t)
+				if (_cert.Evento.DataEvento < new DateTime(1900, 1, 1))
 				{
 					MessageBox.Show("Attenzione, verificare la 'Data dell'evento', deve essere maggiore del 01/01/1900.");
 					return false;

@@ -35,10 +35,8 @@ namespace Inail
         private DbConnection GetConnection()
         {
             DbProviderFactory factory = DbProviderFactories.GetFactory("System.Data.SQLite");
-            // Both tests check literal strings that are never empty, so the path always comes out
-            // as Setup\Database\DBFile, relative to the process working directory.
-            string path = string.IsNullOrEmpty("DBFile") ? "nazioneCittadinanza.db" : "DBFile";
-            path = string.IsNullOrEmpty(@"Setup\Database") ? path : Path.Combine(@"Setup\Database", path);
+            // The path is relative to the process working directory.
+            string path = Path.Combine(@"Setup\Database", "DBFile");
 
             // FailIfMissing=false lets SQLite create an empty file when none exists, so a wrong
             // working directory shows up later as a query error on the missing table, logged and

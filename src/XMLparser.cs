@@ -170,10 +170,10 @@ namespace Inail
             {
                 eDatiCert.AppendChild(CreateFoglia("EsitoLesioni", cert.DatiCertificato.EsitoLesioni.Value.ToString()));
 
-                // The description is written only when the enum's underlying value is 0, right
-                // after EsitoLesioni. ConvertStringToSiNO on the reading side makes no such check
+                // The description is written only when the value is S, right after
+                // EsitoLesioni. ConvertStringToSiNO on the reading side makes no such check
                 // and reads the description whatever the value.
-                if ((int)cert.DatiCertificato.EsitoLesioni.Value == 0)
+                if (cert.DatiCertificato.EsitoLesioni.Value == SINOType.S)
                 {
                     eDatiCert.AppendChild(CreateFoglia("DescrizioneEsitoLesioni", cert.DatiCertificato.DescrizioneEsitoLesioni));
                 }
@@ -250,9 +250,8 @@ namespace Inail
             {
                 eDatiCert.AppendChild(CreateFoglia("InvaliditaRiconosciute", cert.DatiCertificato.InvaliditaRiconosciute.Value.ToString()));
 
-                // As with EsitoLesioni, the description goes out only when the enum's underlying
-                // value is 0.
-                if ((int)cert.DatiCertificato.InvaliditaRiconosciute.Value == 0)
+                // As with EsitoLesioni, the description goes out only when the value is S.
+                if (cert.DatiCertificato.InvaliditaRiconosciute.Value == SINOType.S)
                 {
                     eDatiCert.AppendChild(CreateFoglia("DescrizioneInvaliditaRiconosciute", cert.DatiCertificato.DescrizioneInvaliditaRiconosciute));
                 }

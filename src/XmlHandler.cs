@@ -182,14 +182,11 @@ namespace Inail
 
 
             // The description of the injury outcome is written only when the outcome is present
-            // and its underlying value is 0, that is, the first member of the enum. For any other
-            // value the description is left out even if it is filled in.
+            // and is S. For any other value the description is left out even if it is filled in.
             if (CertificatoMedico.DatiCertificato.EsitoLesioni != null)
             {
                 datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(2139060290 << 5 ^ -269517952), CertificatoMedico.DatiCertificato.EsitoLesioni.Value.ToString()));
-                // The comparison is with the numeric value, so reordering the enum members changes
-                // which outcome pulls in the description.
-                if ((int)CertificatoMedico.DatiCertificato.EsitoLesioni.Value == 0)
+                if (CertificatoMedico.DatiCertificato.EsitoLesioni.Value == SINOType.S)
                 {
                     datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(378780972 ^ 378785520), CertificatoMedico.DatiCertificato.DescrizioneEsitoLesioni));
                 }
@@ -256,11 +253,11 @@ namespace Inail
                 datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-1913513898 >> 1 ^ -956728979), CertificatoMedico.DatiCertificato.OsservazioniMedico));
 
             // This follows the same rule as the injury outcome: the description is added only when
-            // the value's underlying integer is 0.
+            // the value is S.
             if (CertificatoMedico.DatiCertificato.InvaliditaRiconosciute != null)
             {
                 datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(~-1848637955 ^ 1848610668), CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value.ToString()));
-                if ((int)CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value == 0)
+                if (CertificatoMedico.DatiCertificato.InvaliditaRiconosciute.Value == SINOType.S)
                 {
                     datiCert.AppendChild(CreateXmlNode(EncodedStrings.Get(-2037823589 ^ -2037829115), CertificatoMedico.DatiCertificato.DescrizioneInvaliditaRiconosciute));
                 }

@@ -659,12 +659,12 @@ namespace Inail
 
                 if (doc != null)
                 {
-                    Millennium.PdfStamperXml.PdfStamperXml stamper = new Millennium.PdfStamperXml.PdfStamperXml();
+                    iPdfStamper stamper = new PdfStamperXml();
                     // The layout template is read from the bin folder next to the application's
                     // base directory.
                     string customTemplate = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin"), "Template_Inail.xml");
 
-                    ((iPdfStamper)stamper).StampTextFromXml(doc.InnerXml, customTemplate, pdfFile, saveOnMw);
+                    stamper.StampTextFromXml(doc.InnerXml, customTemplate, pdfFile, saveOnMw);
                     
                     SaveInPazienteAllegati(pdfFile);
                     retVal = true;

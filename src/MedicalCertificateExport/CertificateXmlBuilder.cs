@@ -46,9 +46,9 @@ namespace MedicalCertificateExport
 				_document.AppendChild(root);
 				return _document;
 			}
-			catch (Exception innerEx)
+			catch (Exception ex)
 			{
-				_log.Error(this, innerEx);
+				_log.Error(this, ex);
 				return null;
 			}
 		}
